@@ -1,0 +1,13 @@
+namespace Target.RotaIn.BLL.Base
+{
+    /// <summary>
+    /// The map service providers supported by the system.
+    /// </summary>
+    public enum TipoAPIMapas
+    {
+        MapLink,
+        GoogleMaps,
+        BingMaps,
+        ArcGIS
+    }
+}

@@ -1,0 +1,43 @@
+#region bibliotecas importadas
+using Target.RotaIn.BLL.Base;
+using Target.RotaIn.DAL.Base.Interface;
+using Target.RotaIn.DAL.DataCenter.Pedido;
+using Target.RotaIn.Model.DataCenter.Pedido;
+using Target.RotaIn.BLL.DataCenter.PedidosMontagem;
+using Target.RotaIn.Helpers.Exceptions;
+using Target.RotaIn.BLL.DataCenter.ControleAcesso;
+using Target.RotaIn.BLL.DataCenter.MontadorTMP;
+using Target.RotaIn.BLL.DataCenter.Cliente;
+using Target.RotaIn.Model.DataCenter.Cliente;
+using Target.RotaIn.Model.DataCenter.MontadorTMP;
+using Target.RotaIn.Model.DataCenter.Montagem;
+using Target.RotaIn.Model.DataCenter.LocalEnderecamento;
+using Target.RotaIn.BLL.DataCenter.LocalEnderecamento;
+using Target.RotaIn.BLL.DataCenter.Montagem;
+using Target.RotaIn.BLL.DataCenter.Parametros;
+using Target.RotaIn.Model.Base;
+using Target.RotaIn.BLL.Base.EnvioEmail;
+using Target.RotaIn.BLL.Base.DAO; 
+#endregion
+
+namespace Target.RotaIn.BLL.DataCenter.Pedido
+{
+    /// <summary>
+    /// Business class for order records; reads and writes go through the BaseBLL operations backed
+    /// by PedidoDAL.
+    /// </summary>
+    public class PedidoBLL : BaseBLL<PedidoTO>
+    {
+        #region construtor
+
+        /// <summary>
+        /// The DAL passed here is the data access that every inherited operation of this class
+        /// uses.
+        /// </summary>
+        public PedidoBLL() : base(new PedidoDAL()) { }
+        #endregion 
+
+      
+
+    }
+}

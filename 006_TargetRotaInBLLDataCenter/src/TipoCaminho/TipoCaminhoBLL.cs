@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+
+using Target.RotaIn.DAL.Base;
+using Target.RotaIn.DAL.Base.Interface;
+using Target.RotaIn.BLL.Base;
+
+using Target.RotaIn.Helpers;
+using Target.RotaIn.Helpers.Log;
+
+using Target.RotaIn.DAL.DataCenter.TipoCaminho;
+using Target.RotaIn.Model.DataCenter.TipoCaminho;
+
+namespace Target.RotaIn.BLL.DataCenter.TipoCaminho
+{
+    public class TipoCaminhoBLL : Target.RotaIn.BLL.Base.BaseBLL<Target.RotaIn.Model.DataCenter.TipoCaminho.TipoCaminhoTO>
+    {
+        /// <summary>
+        /// Loaded once per instance on first use and reloaded only after a new path type is
+        /// inserted. Rows added elsewhere are not seen until then.
+        /// </summary>
+        private List<TipoCaminhoTO> tipos_caminhos_db;
+
+        public TipoCaminhoBLL()
+            : base((IBaseDAL<TipoCaminhoTO>)new TipoCaminhoDAL())
+        {
+        }
+
+        public TipoCaminhoTO ObterTipoCaminhoPeloCodigo(string codigo)
+        {
+            TipoCaminhoTO tipoCaminhoTO = null;
+
+            //Buscar tipo de caminho no banco de dados
+            if (tipos_caminhos_db == null)
+            {
+                tipos_caminhos_db = this.ObterPeloExemplo(new TipoCaminhoTO());
+            }
+
+            // Exact, case-sensitive match on CODIGO. A found item is the cached instance itself.
+            tipoCaminhoTO = tipos_caminhos_db.Find(x => x.CODIGO == codigo);
+
+            //Caso não exista o tipo de caminho, iremos criar com a informação não informada e consumindo novamente o banco:
+            if (tipoCaminhoTO == null)
+            {
+                // A code shorter than 10 characters is stored as "P-P" and a longer one is cut to
+                // its first 10, e.g. "ABCDEFGHIJKL" becomes "ABCDEFGHIJ". A null code that matches
+                // no row throws at codigo.Length.
+                tipoCaminhoTO = new TipoCaminhoTO();
+
+                //Criar tipo de caminho no banco de dados
+                tipoCaminhoTO.CODIGO = codigo.Length < 10 ?  "P-P" : codigo.Substring(0, 10);
+                tipoCaminhoTO.DESCRICAO = "Descricão do caminho não informada";
+                tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.NOVO;
+                this.Novo();
+
+                TransacaoCorrente.data = tipoCaminhoTO;
+                this.Salvar();
+
+                tipos_caminhos_db = this.ObterPeloExemplo(new TipoCaminhoTO());
+            }
+
+            // When the type was found, this also changes the cached entry, since both refer to the
+            // same object.
+            tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.OBTIDO;
+
+            return tipoCaminhoTO;
+        }
+    }
+}

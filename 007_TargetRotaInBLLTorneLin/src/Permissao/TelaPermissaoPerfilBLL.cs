@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Target.RotaIn.Model.TorneLin.Permissao;
+using Target.RotaIn.Model.TorneLin.Listagem;
+using Target.RotaIn.Model.TorneLin.Tela;
+using Target.RotaIn.DAL.TorneLin.Permissao;
+using Target.RotaIn.DAL.Base;
+using Target.RotaIn.DAL.Base.Interface;
+using Target.RotaIn.BLL.Base;
+using Target.RotaIn.Helpers.Exceptions;
+using System.Data.SqlClient;
+namespace Target.RotaIn.BLL.TorneLin.Permissao
+
+{
+    /// <summary>
+    /// Links screens, permissions and profiles.
+    /// </summary>
+    public class TelaPermissaoPerfilBLL : BaseBLL<TelaPermissaoPerfilTO>
+    {
+        public TelaPermissaoPerfilBLL() : base(new TelaPermissaoPerfilDAL()) { }
+        public List<TelaTO> ObterTelasPermitidas(int Id_Perfil, int Id_Tipo_Uso)
+        {
+            return (this.IBaseDA as TelaPermissaoPerfilDAL).ObterTelasPermitidas(Id_Perfil, Id_Tipo_Uso);
+        }
+        /// <summary>
+        /// Lists the permissions a profile holds on one screen; if none match, the list comes back
+        /// empty.
+        /// </summary>
+        public List<PermissaoTO> ObterPermissoesTela(int id_tela, int id_perfil)
+        {
+            // Points the shared SQL helper at the BACKOFFICE context before the query runs, since
+            // the helper reads this static value.
+            var retorno = new List<PermissaoTO>(); SqlServerHelper._CONTEXTO = CONTEXTO.BACKOFFICE;
+            var Query = string.Format(@"
+	        select pm.IDPermissao, pm.PermissaoDesc
+	        from TelaPermissaoPerfil tpf
+	        inner join Perfil p on p.IDPerfil = tpf.IDPerfil
+	        inner join TelaPermissao tp on tp.IDPermissaoTela = tpf.IDPermissaoTela
+	        inner join Permissao pm on pm.IDPermissao = tp.IDPermissao
+	        where p.IDPerfil = {0}
+	        and	 tp.IDTela = {1}", id_perfil, id_tela);
+            var Command = SqlServerHelper.executeReader(Query);
+            // A null description becomes an empty string, so DESCRICAO is never null.
+            while (Command.Read())
+            {
+                retorno.Add(new PermissaoTO
+                {
+                    ID = Convert.ToInt32(Command["IDPermissao"]),
+                    DESCRICAO = Convert.ToString(Command["PermissaoDesc"] != DBNull.Value ? Command["PermissaoDesc"] : "")
+                });
+            }
+            return retorno;
+        }
+    }
+}

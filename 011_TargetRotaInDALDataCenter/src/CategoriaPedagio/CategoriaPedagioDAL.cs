@@ -1,0 +1,20 @@
+using System.Data.SqlClient;
+using System.Data.Common;
+using LinqKit;
+using Target.RotaIn.Helpers.Log;
+using Target.RotaIn.DAL.Base;
+using Target.RotaIn.Model.Base.Mensagens;
+using Target.RotaIn.Model.DataCenter.Rota;
+
+namespace Target.RotaIn.DAL.DataCenter.CategoriaPedagio
+{
+    /// <summary>
+    /// Data access for CategoriaPedagioTO on the DataCenter context.
+    /// </summary>
+    public class CategoriaPedagioDAL : BaseDAL<CategoriaPedagioTO>
+    {
+        public CategoriaPedagioDAL()
+            : base(TipoContexto.DataCenter)
+        { }
+    }
+}

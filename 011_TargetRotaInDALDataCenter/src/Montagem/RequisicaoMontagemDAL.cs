@@ -1,0 +1,16 @@
+using System.Data.SqlClient;
+
+using Target.RotaIn.DAL.Base;
+using Target.RotaIn.Model.DataCenter.Montagem;
+
+namespace Target.RotaIn.DAL.DataCenter.Montagem
+{
+    /// <summary>
+    /// Data access for montagem requests on the DataCenter context.
+    /// </summary>
+    public class RequisicaoMontagemDAL : BaseDAL<RequisicaoMontagemTO>
+    {
+        public RequisicaoMontagemDAL()
+            : base(TipoContexto.DataCenter) { }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Linq.Expressions;
+using Target.RotaIn.DAL.Base;
+using Target.RotaIn.DAL.Base.Context;
+using Target.RotaIn.Helpers.Log;
+using Target.RotaIn.Model.TorneLin.Unet;
+
+namespace Target.RotaIn.DAL.TorneLin.Unet
+{
+    /// <summary>
+    /// Plain base DAL for UnetTO on the TorneLin master context.
+    /// </summary>
+    public class UnetDAL : BaseDAL<UnetTO>
+    {
+        public UnetDAL()
+            : base(TipoContexto.TorneLin_Master)
+        {
+        }
+    }
+}
