@@ -8,6 +8,9 @@ namespace Target.RotaIn.BLL.Base
         MapLink,
         GoogleMaps,
         BingMaps,
-        ArcGIS
+        ArcGIS,
+        // Served by the MapLink client: the router and the fallback geocoder.
+        Roterizador_A = MapLink,
+        Cargas = MapLink
     }
 }

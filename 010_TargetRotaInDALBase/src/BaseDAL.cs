@@ -5,14 +5,16 @@ using System.Collections.Generic;
 
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Reflection;
 using LinqKit;
+using LinqKit.Core;
 using System.Threading;
 using Target.RotaIn.DAL.Base.Interface;
 using Target.RotaIn.Helpers.Log;
@@ -209,7 +211,7 @@ namespace Target.RotaIn.DAL.Base
         // Será removido da lista em todos os casos, pois não faz parte da modelagem.
         if (x.Name.Equals("STATUS_ENTIDADE")) return false;
 
-        object[] attrs = x.GetCustomAttributes(typeof(System.ComponentModel.DataAnnotations.ColumnAttribute), false);
+        object[] attrs = x.GetCustomAttributes(typeof(System.ComponentModel.DataAnnotations.Schema.ColumnAttribute), false);
         var atributoColumn = (ColumnAttribute)attrs.FirstOrDefault();
 
         if (atributoColumn == null)

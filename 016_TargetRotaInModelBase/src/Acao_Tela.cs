@@ -20,6 +20,12 @@ namespace Target.RotaIn.Model.Base
         /// Executar no objeto WINDOW a função - ExecutarRequisicao - ela só roda homologado 
         /// a variavel ROTA_INTEGRACAO está setada não pode ser undefined.
         /// </summary>
-        ExecutarRequisicao = 2
+        ExecutarRequisicao = 2,
+
+        Erro = ExibirMensagem,
+
+        ConfirmarEnderecos = RedirectEnderecos,
+
+        TelaSucesso = ExecutarRequisicao
     }
 }

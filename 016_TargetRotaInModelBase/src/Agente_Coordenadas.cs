@@ -29,5 +29,7 @@ namespace Target.RotaIn.Model.Base
         /// ArcGIS
         /// </summary>
         ArcGIS = 4,
+
+        RotaIn = 5,
     }
 }

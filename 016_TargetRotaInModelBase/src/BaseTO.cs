@@ -30,7 +30,14 @@ namespace Target.RotaIn.Model.Base
         /// <summary>
         /// Deleta informar sem precisar remover o item da lista e depois marcar a lista para ser salva.
         /// </summary>
-        DELETADO
+        DELETADO,
+
+        // Other names the layers use for the same states: creating, updating, deleting, or none.
+        NOVO = ADICIONADO, Novo = ADICIONADO, Incluido = ADICIONADO, I = ADICIONADO, A = ADICIONADO,
+        ADICIONAR = ADICIONADO, INSERIDO = ADICIONADO, ATIVO = ADICIONADO,
+        EDITANDO = EDITADO, EDITAR = EDITADO, ALTERADO = EDITADO, Alterado = EDITADO, U = EDITADO,
+        REMOVIDO = DELETADO,
+        INDIFERENTE = CURRENT, OBTIDO = CURRENT
     }
 
     /// <summary>

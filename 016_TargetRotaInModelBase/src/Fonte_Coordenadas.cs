@@ -19,5 +19,13 @@ namespace Target.RotaIn.Model.Base
         /// Digitação, vários casos, casas confundem ruas, rotaIn identifica desvios na rua e zona antes de aceitar a digitação
         /// </summary>
         Manual = 2,
+
+        Endereco = 3,
+
+        SistemaTerceiro = 4,
+
+        MapLink = 5,
+
+        OpenStreetMap = 6,
     }
 }

@@ -8,5 +8,13 @@ namespace Target.RotaIn.Model.Base
         RotaPlan = 0,
         Usuario = 1,
         Mob = 2,
+
+        Geocodificacao = 3,
+
+        CEP = 4,
+
+        API = 5,
+
+        OPENSTREETMAP_CONSULTA = 6,
     }
 }

@@ -23,6 +23,8 @@ namespace Target.RotaIn.Model.Base
         /// <summary>
         /// Montar Rota para retirar alguns pontos, compara inicio e fim o rota para ver se pode antecipar ou prorrogar o tempo
         /// </summary>
-        Montagem = 3
+        Montagem = 3,
+
+        ALTERACAO_COORDENADA = 4
     }
 }

@@ -20,5 +20,17 @@ namespace Target.RotaIn.Model.Base
         /// Simular o roteiro
         /// </summary>
         Simular_Roteiro = 3,
+
+        RECALCULO = 4,
+
+        MAPA_DETALHADO = 5,
+
+        NENHUM = 6,
+
+        SIMPLES = 7,
+
+        MONTAR = 8,
+
+        JSON = 9,
     }
 }

@@ -15,7 +15,6 @@ using Target.RotaIn.Model.DataCenter.Endereco;
 using Target.RotaIn.Model.DataCenter.PercursoRota;
 using Target.RotaIn.Model.DataCenter.PontoParada;
 using Target.RotaIn.Model.DataCenter.Rota;
-using Target.RotaIn.Model.TorneLin.Veiculo;
 using  Target.RotaIn.BLL.DataCenter.Rota;
 using  Target.RotaIn.Helpers.Log;
 using Coordenada = ZalvoNix.Model.PontoModel;
@@ -144,7 +143,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             }
             catch (Exception ex)
             {
-                RespostaRota.SITUACAO = Situacao_Resposta.Erro;
+                RespostaRota.SITUACAO = Situacao_Resposta.Falhou;
                 RespostaRota.MENSAGEM = ex.Message;
                 RespostaRota.DATA_HORA = DateTime.Now;
                 RespostaRota.ID_REQUISICAO_ROTA = requisicao.ID;
@@ -306,7 +305,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             MapearItensResposta(idict, requisicao, Rota);
             MapearPercursosRota(idict, Rota, requisicao);
 
-            Rota.SITUACAO = Situacao_Resposta.Roteirizada;
+            Rota.SITUACAO = Situacao_Resposta.Sucesso;
             Rota.MENSAGEM = "REQUISIÇÃO ROTEIRIZADA COM SUCESSO";
 
             return Rota;

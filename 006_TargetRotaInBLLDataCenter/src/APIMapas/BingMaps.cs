@@ -1,10 +1,7 @@
 using System;
-using Target.RotaIn.DAL.TorneLin.UnidadeFederativa;
 using System.Runtime.Serialization.Json;
-using Target.RotaIn.DAL.TorneLin.ConsultaBingMaps;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.BLL.DataCenter.Endereco;
-using Target.RotaIn.Helpers.BingMaps;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Endereco;

@@ -44,7 +44,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
 
                 coord.ORIGEM_COORDENADAS = Origem_Coordenadas.CEP;
                 coord.FONTE_COORDENADAS = Fonte_Coordenadas.SistemaTerceiro;
-                coord.AGENTE_COORDENADAS = Agente_Coordenadas.GoogleMaps;
+                coord.AGENTE_COORDENADAS = Agente_Coordenadas.Google;
                 coord.LATITUDE = Convert.ToDecimal(lat.Replace(".", ","));
                 coord.LONGITUDE = Convert.ToDecimal(lng.Replace(".", ","));
 

@@ -48,7 +48,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             }
             catch (Exception ex)
             {
-                respostaRota.SITUACAO = Model.Base.Situacao_Resposta.erro;
+                respostaRota.SITUACAO = Model.Base.Situacao_Resposta.Falhou;
                 respostaRota.MENSAGEM = ex.Message;
                 respostaRota.DATA_HORA = DateTime.Now;
                 respostaRota.ID_REQUISICAO_ROTA = requisicao.ID;
@@ -78,7 +78,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
 
             MapearPercursosRota(result, respostaRota);
 
-            respostaRota.SITUACAO = Model.Base.Situacao_Resposta.sucesso;
+            respostaRota.SITUACAO = Model.Base.Situacao_Resposta.Sucesso;
             respostaRota.MENSAGEM = "REQUISIÇÃO ROTEIRIZADA COM SUCESSO";
 
             return respostaRota;

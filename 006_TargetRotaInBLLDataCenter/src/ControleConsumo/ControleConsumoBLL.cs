@@ -78,7 +78,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 ControleConsumoTO consumoTO = new ControleConsumoTO();
                 consumoTO.DATA_HORA = DateTime.Now;
                 consumoTO.ID_REQUISICAO_ROTA = requisicao.ID;
-                consumoTO.TIPO_CONSUMO = Tipo_Consumo.ROTEIRIZACAO;
+                consumoTO.TIPO_CONSUMO = Tipo_Consumo.Roteirizacao;
                 consumoTO.USUARIO = requisicao.USUARIO;
                 consumoTO.QUANTIDADE = quantidade_consumida;
                 consumoTO.NUMERO_ROTEIRO = requisicao.NUMERO_ROTEIRO;
@@ -107,7 +107,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // QUANTIDADE 0.
                 ControleConsumoTO consumoTO = new ControleConsumoTO();
                 consumoTO.DATA_HORA = DateTime.Now;
-                consumoTO.TIPO_CONSUMO = Tipo_Consumo.GEOCODIFICACAO;
+                consumoTO.TIPO_CONSUMO = Tipo_Consumo.Geocodificacao;
                 consumoTO.USUARIO = requisicao.USUARIO;
                 consumoTO.ID_REQUISICAO_COORDENADA = requisicao.ID;
                 consumoTO.QUANTIDADE = 0;
@@ -136,7 +136,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // Like geocoding, this is always recorded, with QUANTIDADE 0 and no quota check.
                 ControleConsumoTO consumoTO = new ControleConsumoTO();
                 consumoTO.DATA_HORA = DateTime.Now;
-                consumoTO.TIPO_CONSUMO = Tipo_Consumo.NAVEGACAO;
+                consumoTO.TIPO_CONSUMO = Tipo_Consumo.Navegacao;
                 consumoTO.USUARIO = navegacao.USUARIO;
                 consumoTO.QUANTIDADE = 0;
                 consumoTO.ID_REQUISICAO_ROTA = navegacao.ID_REQUISICAO_ROTA;
@@ -169,7 +169,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
 
                 // Only coordinate changes and routing weigh 1, and every other action type is
                 // stored with 0. This overload does not check the remaining quota first.
-                if (tipoLog == Tipo_Consumo.ALTERACAO_COORDENADA || tipoLog == Tipo_Consumo.ROTEIRIZACAO)
+                if (tipoLog == Tipo_Consumo.ALTERACAO_COORDENADA || tipoLog == Tipo_Consumo.Roteirizacao)
                 {
                     quantidadeConsumida = 1;
                 }
@@ -215,9 +215,9 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // A null type counts every consumption type. The other three calls split that
                 // total by type.
                 resumoConsumoMesTO.QUANTIDADE_CONSUMO = this.ObterQuantidadeConsumoMes(null, ID_DISTRIBUIDORA);
-                resumoConsumoMesTO.QUANTIDADE_GEOCODIFICACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.GEOCODIFICACAO, ID_DISTRIBUIDORA);
-                resumoConsumoMesTO.QUANTIDADE_NAVEGACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.NAVEGACAO, ID_DISTRIBUIDORA);
-                resumoConsumoMesTO.QUANTIDADE_ROTEIRIZACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.ROTEIRIZACAO, ID_DISTRIBUIDORA);                
+                resumoConsumoMesTO.QUANTIDADE_GEOCODIFICACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.Geocodificacao, ID_DISTRIBUIDORA);
+                resumoConsumoMesTO.QUANTIDADE_NAVEGACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.Navegacao, ID_DISTRIBUIDORA);
+                resumoConsumoMesTO.QUANTIDADE_ROTEIRIZACAO = this.ObterQuantidadeConsumoMes(Tipo_Consumo.Roteirizacao, ID_DISTRIBUIDORA);                
                 // e.g. 300 used of a 1000 limit gives 30.
                 resumoConsumoMesTO.PERCENTUAL_CONSUMO = Convert.ToDecimal(resumoConsumoMesTO.QUANTIDADE_CONSUMO) / Convert.ToDecimal(resumoConsumoMesTO.QUANTIDADE_LIMITE) * 100;
 

@@ -5,7 +5,6 @@ using Target.RotaIn.BLL.DataCenter.Endereco;
 using Target.RotaIn.BLL.DataCenter.ControleConsumo;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Configuracao.DataCenter;
-using Target.RotaIn.DAL.DataCenter.Transacao;
 using Target.RotaIn.BLL.DataCenter.APIMapas;
 using Target.RotaIn.BLL.Base;
 using Model = Target.RotaIn.Model;
@@ -90,7 +89,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                 if (retornarCoordenadasNoBackoffice)
                 {
                     BaseAPIMapas APIMapasInterface =
-                    APIMapasFactory.CreateAPIMapas(TipoAPIMapas.Google);
+                    APIMapasFactory.CreateAPIMapas(TipoAPIMapas.GoogleMaps);
 
                     //buscar coordenadas do cliente na api
                     resultadoCoordenada = APIMapasInterface.ObterCoordenadas(filtro);
@@ -116,7 +115,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                     respostaCoordenadaTO.ID_REQUISICAO_COORDENADA = requisicao.ID;
                     respostaCoordenadaTO.ROWID_REQUISICAO_COORDENADA = requisicao.ROWID_REQUISICAO_COORDENADA;
                     respostaCoordenadaTO.MENSAGEM = "COORDENADAS OBTIDAS COM SUCESSO";
-                    respostaCoordenadaTO.SITUACAO = Situacao_Resposta.SUCESSO;
+                    respostaCoordenadaTO.SITUACAO = Situacao_Resposta.Sucesso;
                 }
                 else
                 {
@@ -124,7 +123,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                     respostaCoordenadaTO.ID_REQUISICAO_COORDENADA = requisicao.ID;
                     respostaCoordenadaTO.ROWID_REQUISICAO_COORDENADA = requisicao.ROWID_REQUISICAO_COORDENADA;
                     respostaCoordenadaTO.MENSAGEM = "O Rota Plan não encontrou as coordenadas do endereço informado. Verifique se o endereço está correto ou insira as coordenadas manualmente.";
-                    respostaCoordenadaTO.SITUACAO = Situacao_Resposta.ERRO;
+                    respostaCoordenadaTO.SITUACAO = Situacao_Resposta.Falhou;
                 }
                 #endregion
 
@@ -132,7 +131,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
             catch (Exception ex)
             {
                 LogHelper.ErroLog(ex);
-                respostaCoordenadaTO.SITUACAO = Situacao_Resposta.ERRO;
+                respostaCoordenadaTO.SITUACAO = Situacao_Resposta.Falhou;
                 respostaCoordenadaTO.MENSAGEM = ex.Message;
                 respostaCoordenadaTO.DATA_HORA = DateTime.Now;
                 respostaCoordenadaTO.ID_REQUISICAO_COORDENADA = requisicao.ID;
@@ -177,14 +176,14 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                 req_coordenadas.ID_ENDERECO = endereco.ID;
                 req_coordenadas.ROWID_ENDERECO = endereco.ROWID_ENDERECO;
                 req_coordenadas.USUARIO = requisicaoROTA.USUARIO;
-                req_coordenadas.SITUACAO = Situacao_Requisicao.NAO_REPLICADO;
+                req_coordenadas.SITUACAO = Situacao_Requisicao.Sincronizar;
                 req_coordenadas.NUMERO_ROTEIRO = requisicaoROTA.NUMERO_ROTEIRO;
                 req_coordenadas.ID_REQUISICAO_ROTA = requisicaoROTA.ID;
                 // A null row id makes the insert generate one.
                 req_coordenadas.ROWID_REQUISICAO_COORDENADA = null; // gerar internamente o ROWID do objeto
 
                 Model.DataCenter.Endereco.RespostaCoordenadaTO resposta = ObterCoordenadas(req_coordenadas);
-                if (resposta.SITUACAO == Situacao_Resposta.SUCESSO)
+                if (resposta.SITUACAO == Situacao_Resposta.Sucesso)
                 {
                     endereco.COORDENADAS = resposta.COORDENADAS;
                     enderecoBLL.Editar(endereco);
@@ -236,13 +235,13 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                 req_coordenadas.ID_ENDERECO = endereco.ID;
                 req_coordenadas.ROWID_ENDERECO = endereco.ROWID_ENDERECO;
                 req_coordenadas.USUARIO = requisicaoMontagem.USUARIO;
-                req_coordenadas.SITUACAO = Situacao_Requisicao.NAO_REPLICADO;
+                req_coordenadas.SITUACAO = Situacao_Requisicao.Sincronizar;
                 req_coordenadas.NUMERO_ROTEIRO = null;
                 req_coordenadas.ID_REQUISICAO_MONTAGEM = requisicaoMontagem.ID;
                 req_coordenadas.ROWID_REQUISICAO_COORDENADA = null; // gerar internamente o ROWID do objeto
 
                 Model.DataCenter.Endereco.RespostaCoordenadaTO resposta = ObterCoordenadas(req_coordenadas);
-                if (resposta.SITUACAO == Situacao_Resposta.SUCESSO)
+                if (resposta.SITUACAO == Situacao_Resposta.Sucesso)
                 {
                     endereco.COORDENADAS = resposta.COORDENADAS;
                     enderecoBLL.Editar(endereco);

@@ -107,7 +107,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
             // A request received here is stored as already processed, stamped with the time of
             // receipt.
             requisicaoTO.DATA_HORA_REPLICACAO = DateTime.Now;
-            requisicaoTO.SITUACAO = Situacao_Requisicao.PROCESSADO;
+            requisicaoTO.SITUACAO = Situacao_Requisicao.Sucesso;
             return Inserir(requisicaoTO);
         }
     }

@@ -5,7 +5,6 @@ using Target.RotaIn.DAL.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Endereco;
 using Target.RotaIn.Model.Base;
-using Target.RotaIn.DAL.DataCenter.BDFiltro;
 using Target.RotaIn.Model.DataCenter.AcaoTela;
 using Target.RotaIn.BLL.DataCenter.Endereco;
 
@@ -146,18 +145,18 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
             // one answer.
             RespostaRotaTO resultado = lista_respostas.Last();
             //Valida Situação de Roterização se OK OU Pendente OU Cancelado
-            if (resultado.SITUACAO == Situacao_Resposta.Ok)
+            if (resultado.SITUACAO == Situacao_Resposta.Sucesso)
             {
                 resultAcao.ACAO = Acao_Tela.TelaSucesso;
                 
             }
-            else if(resultado.SITUACAO == Situacao_Resposta.Falha)
+            else if(resultado.SITUACAO == Situacao_Resposta.Falhou)
             {
                 // A failed answer is validated again, which can send the user to address
                 // correction instead of a final error.
                 resultAcao = ValidarRequisicaoRota(requisicao);
             }
-            else if(resultado.SITUACAO == Situacao_Resposta.Cancelado)
+            else if(resultado.SITUACAO == Situacao_Resposta.Cancelada)
             {
                 resultAcao.ACAO = Acao_Tela.Erro;
                 resultAcao.MENSAGEM = "Requisicao de Rota Cancelada pelo Usuario";

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Target.RotaIn.BLL.Base;
 using Target.RotaIn.DAL.DataCenter.HorarioRecebimento;
-using Target.RotaIn.DAL.TorneLin.Request;
 using Target.RotaIn.Helpers;
 using Target.RotaIn.Helpers.Format;
 using Target.RotaIn.Helpers.Log;

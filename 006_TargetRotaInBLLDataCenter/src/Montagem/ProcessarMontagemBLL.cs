@@ -51,7 +51,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 requisicao.ESTACAO_TRABALHO = requisicao_montagem.ESTACAO_TRABALHO;
                 requisicao.USUARIO = requisicao_montagem.USUARIO;
                 // Starts as not replicated; status changes happen elsewhere.
-                requisicao.SITUACAO = Situacao_Requisicao.NAO_REPLICADO;
+                requisicao.SITUACAO = Situacao_Requisicao.Sincronizar;
 
                 #region Parâmetros da Resposta da Montagem
 
@@ -239,7 +239,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
 
                 // The assembly request's status follows the answer only for non-recalculation
                 // answers whose routing returned a result not marked as error.
-                if (respostaMontagemTO.TIPO_RESPOSTA != Tipo_Resposta.RECALCULO && respostaRoteirizador != null && respostaRoteirizador.SITUACAO != Situacao_Resposta.ERRO)
+                if (respostaMontagemTO.TIPO_RESPOSTA != Tipo_Resposta.RECALCULO && respostaRoteirizador != null && respostaRoteirizador.SITUACAO != Situacao_Resposta.Falhou)
                 {
                     requisicaoMontagemBLL.AtualizarSituacaoPelaResposta(requisicaoMontagemTO,respostaMontagemTO);
                 }
@@ -251,7 +251,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 LogHelper.ErroLog(ex);
                 return new RespostaRotaTO()
                 {
-                    SITUACAO = Situacao_Resposta.ERRO,
+                    SITUACAO = Situacao_Resposta.Falhou,
                     MENSAGEM = ex.Message
                 };
             }

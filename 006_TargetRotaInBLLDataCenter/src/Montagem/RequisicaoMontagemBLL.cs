@@ -318,11 +318,11 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 }
                 else if (qde_pontos == 0)
                 {
-                    requisicaoTO.SITUACAO = Situacao_Requisicao.Processado;
+                    requisicaoTO.SITUACAO = Situacao_Requisicao.Sucesso;
                 }
                 else
                 {
-                    requisicaoTO.SITUACAO = Situacao_Requisicao.Com_Erros;
+                    requisicaoTO.SITUACAO = Situacao_Requisicao.Falhou;
                 }
                 
                 Editar(requisicaoTO);

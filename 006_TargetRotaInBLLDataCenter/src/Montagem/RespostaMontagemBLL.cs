@@ -5,7 +5,6 @@ using Target.RotaIn.DAL.DataCenter.Montagem;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.DataCenter.Montagem;
-using Target.RotaIn.DAL.TorneLin.Request;
 using Target.RotaIn.Helpers;
 using Target.RotaIn.BLL.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.PreRoteiro;
@@ -61,7 +60,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
         /// </summary>
         private void VerificarDuplicidade(RespostaMontagemTO respostaTO)
         {
-            if (respostaTO.TIPO_RESPOSTA == Tipo_Resposta.PRE_ROTEIRO)
+            if (respostaTO.TIPO_RESPOSTA == Tipo_Resposta.Pre_Roteiro)
             {
                 bool existeDuplicidade = (IBaseDA as RespostaMontagemDAL).VerificarDuplicidade(respostaTO);
                 if (existeDuplicidade)
@@ -174,7 +173,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
             // Stored in upper case so it matches the upper-case message used for discarded-stop
             // responses.
             respostaTO.MENSAGEM = "Montagem gerada com sucesso!".ToUpper();
-            respostaTO.SITUACAO = Situacao_Resposta.OK;
+            respostaTO.SITUACAO = Situacao_Resposta.Sucesso;
 
             //recalcula os totais, pois nao possui a entidade Resposta
             CalcularTotais(respostaTO);
@@ -306,7 +305,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 RespostaMontagemTO resposta = new RespostaMontagemTO()
                 {
                     DATA_HORA = DateTime.Now,
-                    SITUACAO = Situacao_Resposta.OK,
+                    SITUACAO = Situacao_Resposta.Sucesso,
                     MENSAGEM = "MONTAGEM GERADA COM SUCESSO!",
                     TIPO_RESPOSTA = Tipo_Resposta.MAPA_DETALHADO,
                     GERAR_ROTA_AUTO = false,

@@ -19,7 +19,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
         {
             return new ValidacaoBaseTO
             {
-                TIPO_VALIDACAO = Tipo_Validacao.ERRO,
+                TIPO_VALIDACAO = Tipo_Validacao.Erro,
                 MENSAGEM =  msg
             };
         }
@@ -27,7 +27,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
         {
             return new ValidacaoBaseTO
             {
-                TIPO_VALIDACAO = Tipo_Validacao.AVISO,
+                TIPO_VALIDACAO = Tipo_Validacao.Aviso,
                 MENSAGEM = msg
             };
         }

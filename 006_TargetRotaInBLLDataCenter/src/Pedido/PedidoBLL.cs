@@ -3,21 +3,11 @@ using Target.RotaIn.BLL.Base;
 using Target.RotaIn.DAL.Base.Interface;
 using Target.RotaIn.DAL.DataCenter.Pedido;
 using Target.RotaIn.Model.DataCenter.Pedido;
-using Target.RotaIn.BLL.DataCenter.PedidosMontagem;
 using Target.RotaIn.Helpers.Exceptions;
-using Target.RotaIn.BLL.DataCenter.ControleAcesso;
-using Target.RotaIn.BLL.DataCenter.MontadorTMP;
-using Target.RotaIn.BLL.DataCenter.Cliente;
 using Target.RotaIn.Model.DataCenter.Cliente;
-using Target.RotaIn.Model.DataCenter.MontadorTMP;
 using Target.RotaIn.Model.DataCenter.Montagem;
-using Target.RotaIn.Model.DataCenter.LocalEnderecamento;
-using Target.RotaIn.BLL.DataCenter.LocalEnderecamento;
 using Target.RotaIn.BLL.DataCenter.Montagem;
-using Target.RotaIn.BLL.DataCenter.Parametros;
 using Target.RotaIn.Model.Base;
-using Target.RotaIn.BLL.Base.EnvioEmail;
-using Target.RotaIn.BLL.Base.DAO; 
 #endregion
 
 namespace Target.RotaIn.BLL.DataCenter.Pedido

@@ -5,11 +5,8 @@ using Target.RotaIn.Model.DataCenter.Montagem;
 using Target.RotaIn.BLL.DataCenter.Montagem;
 using Target.RotaIn.BLL.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Rota;
-using Target.RotaIn.BLL.DataCenter.PedidosMontagem;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.Base;
-using Target.RotaIn.BLL.DataCenter.ControleAcesso;
-using Target.RotaIn.BLL.DataCenter.DistanciaPontoEndereco;
 using Target.RotaIn.Model.DataCenter.PreRoteiro; 
 #endregion
 

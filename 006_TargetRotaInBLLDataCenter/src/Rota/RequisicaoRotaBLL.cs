@@ -7,7 +7,6 @@ using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.DataCenter.PontoParada;
-using Target.RotaIn.Helpers.String;
 using Target.RotaIn.Model.DataCenter.Endereco;
 using Target.RotaIn.Model.DataCenter.Empresa;
 using Target.RotaIn.Model.DataCenter.TipoVia;
@@ -32,7 +31,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
             requisicao.DATA_HORA_REPLICACAO = DateTime.Now;
             // Every received request starts as awaiting a response, whatever SITUACAO it arrived
             // with.
-            requisicao.SITUACAO = Situacao_Requisicao.AguardandoResposta; //2
+            requisicao.SITUACAO = Situacao_Requisicao.Aguardando; //2
             return Inserir(requisicao);
         }
 

@@ -9,11 +9,7 @@ using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.DAL.DataCenter.PontoParada;
 using Target.RotaIn.Model.DataCenter.PontoParada;
 using Target.RotaIn.DAL.DataCenter.Pedido;
-using Target.RotaIn.DAL.DataCenter.Pessoa;
 using Target.RotaIn.Helpers;
-using Target.RotaIn.Model.DataCenter.Pessoa;
-using Target.RotaIn.DAL.DataCenter.OperadorLogistico;
-using Target.RotaIn.BLL.DataCenter.TipoOperacao;
 using Target.RotaIn.BLL.DataCenter.PontoParada;
 using Target.RotaIn.Model.DataCenter.Endereco;
 
@@ -58,9 +54,9 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
 
                 Novo();
 
-                // The response is marked as changed so Salvar persists the data now held by the
-                // current transaction.
-                resposta.STATUS_ENTIDADE = StatusModel.Alterado;
+                // The response is new, so Salvar inserts the data now held by the current
+                // transaction.
+                resposta.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = resposta;
 
                 Salvar();

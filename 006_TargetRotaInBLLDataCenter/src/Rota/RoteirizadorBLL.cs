@@ -4,18 +4,8 @@ using System.Linq;
 using Target.RotaIn.DAL.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.Endereco;
-using Target.RotaIn.DAL.TorneLin.RestricaoTrafego;
-using Target.RotaIn.DAL.DataCenter.Trecho;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Helpers.Log;
-using Target.RotaIn.Model.TorneLin.Configuracao;
-using Target.RotaIn.DAL.TorneLin.Configuracao;
-using Target.RotaIn.Model.Base.BuscaGeradaPeloCliente;
-using Target.RotaIn.Model.DataCenter.Geral;
-using Target.RotaIn.DAL.DataCenter.Municipio;
-using Target.RotaIn.DAL.DataCenter.Limites;
-using Target.RotaIn.Configuracao.DataCenter.ConfiguracaoAplicacao;
-using Target.RotaIn.Configuracao.DataCenter.Util;
 using Target.RotaIn.BLL.DataCenter.ControleConsumo;
 
 namespace Target.RotaIn.BLL.DataCenter.Rota
@@ -83,7 +73,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 {
                     // Totals are calculated only for an answer already marked Ok; any other answer
                     // is stored as received.
-                    if (resposta.SITUACAO == Situacao_Resposta.Ok)
+                    if (resposta.SITUACAO == Situacao_Resposta.Sucesso)
                     {
                         _respostaBLL.CalcularTotaisRota(resposta, requisicao);
                     }
@@ -178,7 +168,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                             result = api_roterizador_astar.Roterizar(requisicao);
 
                             //Se conseguiu roterizar sem problemas, grava por fim o resultado da roterização caso contrario ele faz a operação de gravação do resultado de falha 
-                            if (result.SITUACAO == Situacao_Resposta.Ok)
+                            if (result.SITUACAO == Situacao_Resposta.Sucesso)
                             {
                                 _respostaBLL.CalcularTotaisRota(result, requisicao);
                             }
@@ -218,7 +208,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
             //Mapeia Roteo Criado Para Itens de Resposta
             MapearItensResposta(requisicao, result);
 
-            result.SITUACAO = Situacao_Resposta.Ok;
+            result.SITUACAO = Situacao_Resposta.Sucesso;
 
             result.MENSAGEM = "REQUISIÇÃO ROTEIRIZADA COM SUCESSO";
             return result;
@@ -275,7 +265,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
 
         private static void GerarRespostaFalhaGeocode(RequisicaoRotaTO requisicao, RespostaRotaTO resposta, ResultadoBaseTO result_cood)
         {
-            resposta.SITUACAO = Situacao_Resposta.Falha;
+            resposta.SITUACAO = Situacao_Resposta.Falhou;
             resposta.MENSAGEM = result_cood.MENSAGEM;
 
             resposta.DATA_HORA = DateTime.Now;
@@ -285,7 +275,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
 
         private static void GerarRespostaFaltaLicencasUso(RequisicaoRotaTO requisicao, RespostaRotaTO resposta)
         {
-            resposta.SITUACAO = Situacao_Resposta.Falha;
+            resposta.SITUACAO = Situacao_Resposta.Falhou;
             resposta.MENSAGEM = "Não existem licenças de uso suficientes para realizar está operação";
 
             resposta.DATA_HORA = DateTime.Now;

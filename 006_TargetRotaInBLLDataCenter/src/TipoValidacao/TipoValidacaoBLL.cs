@@ -1,6 +1,5 @@
 using Target.RotaIn.BLL.Base;
 using Target.RotaIn.DAL.DataCenter.TipoValidacao;
-using Target.RotaIn.DAL.TorneLin.Request;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.DataCenter.TipoValidacao;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Target.RotaIn.BLL.Base;
 using Target.RotaIn.DAL.DataCenter.TipoVeiculo;
-using Target.RotaIn.DAL.TorneLin.Request;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.DataCenter.TipoVeiculo;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Target.RotaIn.Model.TorneLin.Permissao;
-using Target.RotaIn.Model.TorneLin.Listagem;
 using Target.RotaIn.Model.TorneLin.Tela;
 using Target.RotaIn.DAL.TorneLin.Permissao;
 using Target.RotaIn.DAL.Base.Interface;

@@ -2,6 +2,7 @@ using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.ModelConfiguration.Conventions;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using Target.RotaIn.Model.DataCenter.Endereco;
 using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.PontoParada;

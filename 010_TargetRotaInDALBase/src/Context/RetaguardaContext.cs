@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using Target.RotaIn.Model.Retaguarda.Endereco;
 using Target.RotaIn.Model.Retaguarda.Rota;

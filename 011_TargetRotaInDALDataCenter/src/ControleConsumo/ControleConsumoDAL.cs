@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
 using LinqKit;
+using LinqKit.Core;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.DAL.Base.Context;
 using Target.RotaIn.DAL.TorneLin;

@@ -3,7 +3,6 @@ using System.Data.Common;
 using LinqKit;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.DAL.Base;
-using Target.RotaIn.Model.Base.Mensagens;
 using Target.RotaIn.Model.DataCenter.Pedagio;
 
 namespace Target.RotaIn.DAL.DataCenter.Pedagio

@@ -4,7 +4,6 @@ using System.Data.Common;
 using LinqKit;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.DAL.Base;
-using Target.RotaIn.Model.Base.Mensagens;
 using Target.RotaIn.Model.DataCenter.TipoVeiculo;
 
 namespace Target.RotaIn.DAL.DataCenter.TipoVeiculo

@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.DAL.Base.Context;
-using Target.RotaIn.DAL.Base.SQLServerEF;
 using Target.RotaIn.Model.TorneLin.Tela;
 using Target.RotaIn.Helpers.Log;
 

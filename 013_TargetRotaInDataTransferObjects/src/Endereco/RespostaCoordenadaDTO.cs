@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.Endereco;
 using Target.RotaIn.DataTransferObjects.TipoVeiculo;
 using Target.RotaIn.DataTransferObjects.TipoValidacao;
-using Target.RotaIn.DataTransferObjects.Veiculo;
-using Target.RotaIn.DataTransferObjects.Nivel;
 
 namespace Target.RotaIn.DataTransferObjects.Endereco
 {

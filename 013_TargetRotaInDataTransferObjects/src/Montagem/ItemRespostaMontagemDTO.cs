@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.PontoParada;
-using Target.RotaIn.DataTransferObjects.TipoPonto;
 using Target.RotaIn.DataTransferObjects.Situacao;
 
 namespace Target.RotaIn.DataTransferObjects.Montagem

@@ -1,15 +1,8 @@
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.Endereco;
-using Target.RotaIn.DataTransferObjects.TipoEndereco;
 using Target.RotaIn.DataTransferObjects.TipoVeiculo;
 using Target.RotaIn.DataTransferObjects.TipoValidacao;
-using Target.RotaIn.DataTransferObjects.Veiculo;
-using Target.RotaIn.DataTransferObjects.Pendencia;
-using Target.RotaIn.DataTransferObjects.Percurso;
-using Target.RotaIn.DataTransferObjects.StatusEntrega;
 using Target.RotaIn.DataTransferObjects.PontoParada;
-using Target.RotaIn.DataTransferObjects.ParametroGeraHierarquia;
-using Target.RotaIn.DataTransferObjects.ClienteRota;
 using Target.RotaIn.DataTransferObjects.Pedido;
 using Target.RotaIn.DataTransferObjects.TipoCaminho;
 using Target.RotaIn.DataTransferObjects.Pedagio;

@@ -1,9 +1,6 @@
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.TipoVeiculo;
 using Target.RotaIn.DataTransferObjects.TipoValidacao;
-using Target.RotaIn.DataTransferObjects.Veiculo;
-using Target.RotaIn.DataTransferObjects.Nivel;
-using Target.RotaIn.DataTransferObjects.TipoRota;
 using Target.RotaIn.DataTransferObjects.Rota;
 
 namespace Target.RotaIn.DataTransferObjects.PreRoteiro

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.Situacao;
-using Target.RotaIn.DataTransferObjects.TipoRota;
 using Target.RotaIn.DataTransferObjects.Endereco;
 using Target.RotaIn.DataTransferObjects.PercursoRota;
 

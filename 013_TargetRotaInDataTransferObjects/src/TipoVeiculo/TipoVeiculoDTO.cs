@@ -1,7 +1,5 @@
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.Situacao;
-using Target.RotaIn.DataTransferObjects.SituacaoTransporte;
-using Target.RotaIn.DataTransferObjects.TipoCarroceria;
 using Target.RotaIn.DataTransferObjects.CategoriaPedagio;
 
 namespace Target.RotaIn.DataTransferObjects.TipoVeiculo

@@ -1,6 +1,6 @@
 using Target.RotaIn.DataTransferObjects.PreRoteiro;
 using Target.RotaIn.Helpers.Conversions;
-using Target.RotaIn.Helpers.DateTimeHelper;
+using Target.RotaIn.Helpers.Format;
 using Target.RotaIn.Model.DataCenter.PreRoteiro;
 using Target.RotaIn.MapperObject.Base;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Target.RotaIn.Helpers.DateTimeHelper;
+using Target.RotaIn.Helpers.Format;
 using Target.RotaIn.Helpers.Conversions;
 using Target.RotaIn.Model.DataCenter.Montagem;
 using Target.RotaIn.DataTransferObjects.Montagem;

@@ -120,14 +120,14 @@ namespace Target.RotaIn.MapperObject.MapperDTO
                 //Trabalhando os itens do percurso da rota
                 MapearPercursosRota(route_response, resposta);
                 resposta.MENSAGEM = "REQUISIÇÃO ROTEIRIZADA COM SUCESSO";
-                resposta.SITUACAO = Situacao_Resposta.SUCESSO;
+                resposta.SITUACAO = Situacao_Resposta.Sucesso;
             }
             catch (Exception ex)
             {
                 LogHelper.ErroLog(ex);
                 
                 resposta.MENSAGEM = "Erro ao converter json response route em objeto:" + ex.Message;
-                resposta.SITUACAO = Situacao_Resposta.ERRO;
+                resposta.SITUACAO = Situacao_Resposta.Falhou;
             }
 
             return resposta;
@@ -187,14 +187,14 @@ namespace Target.RotaIn.MapperObject.MapperDTO
                 //Trabalhando os itens do percurso da rota
                 MapearPercursosRota(route_response, resposta);
                 resposta.MENSAGEM = "REQUISIÇÃO ROTEIRIZADA COM SUCESSO";
-                resposta.SITUACAO = Situacao_Resposta.SUCESSO;
+                resposta.SITUACAO = Situacao_Resposta.Sucesso;
             }
             catch (Exception ex)
             {
                 LogHelper.ErroLog(ex);
 
                 resposta.MENSAGEM = "Erro ao converter json response route em objeto:" + ex.Message;
-                resposta.SITUACAO = Situacao_Resposta.ERRO;
+                resposta.SITUACAO = Situacao_Resposta.Falhou;
             }
 
             return resposta;

@@ -1,6 +1,7 @@
 using Target.RotaIn.Model.Base;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.DataCenter.Endereco
 {

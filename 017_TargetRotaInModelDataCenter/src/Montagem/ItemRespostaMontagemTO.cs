@@ -1,6 +1,7 @@
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.DataCenter.Situacao;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using Target.RotaIn.Model.DataCenter.PontoParada;
 
 namespace Target.RotaIn.Model.DataCenter.Montagem

@@ -3,6 +3,7 @@ namespace Target.RotaIn.Model.DataCenter.Montagem
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
     using Target.RotaIn.Model.Base;
     using Target.RotaIn.Model.DataCenter.Empresa;
     using Target.RotaIn.Model.DataCenter.Endereco;

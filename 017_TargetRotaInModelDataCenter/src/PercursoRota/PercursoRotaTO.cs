@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 using Target.RotaIn.Model.DataCenter.TipoCaminho;
 using Target.RotaIn.Model.DataCenter.Pedagio;

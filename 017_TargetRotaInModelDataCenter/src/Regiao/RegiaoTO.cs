@@ -1,6 +1,7 @@
 namespace Target.RotaIn.Model.DataCenter.Regiao
 {
     using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
     using System.Xml.Serialization;
     using Target.RotaIn.Model.Base;
 

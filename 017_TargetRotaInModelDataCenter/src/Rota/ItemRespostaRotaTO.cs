@@ -2,6 +2,7 @@ namespace Target.RotaIn.Model.DataCenter.Rota
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
     using System.Xml.Serialization;
     using Target.RotaIn.Model.Base;
     using Target.RotaIn.Model.DataCenter.Endereco;

@@ -9,6 +9,7 @@ using Target.RotaIn.Model.DataCenter.Montagem;
 using Target.RotaIn.Model.DataCenter.PontoParada;
 
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.DataCenter.Rota
 {

@@ -2,6 +2,7 @@ using Target.RotaIn.Model.Base;
 using System.Collections.Generic;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.DataCenter.Rota
 {

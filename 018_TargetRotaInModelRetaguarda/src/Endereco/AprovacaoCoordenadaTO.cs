@@ -2,6 +2,7 @@ using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.Retaguarda.Rota;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.Retaguarda.Endereco
 {

@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 using Target.RotaIn.Model.Base;
 
@@ -51,7 +52,7 @@ namespace Target.RotaIn.Model.Retaguarda.Endereco
         /// Coordenadas do endereco
         /// </summary>
         [NotMapped]
-        public Coordenadas.CoordenadasTO COORDENADAS
+        public CoordenadasTO COORDENADAS
         {
             get
             {
@@ -60,7 +61,7 @@ namespace Target.RotaIn.Model.Retaguarda.Endereco
                 if (LATITUDE == 0 || LONGITUDE == 0 || LATITUDE == null || LONGITUDE == null)
                     return null;
                 else
-                    return new Coordenadas.CoordenadasTO()
+                    return new CoordenadasTO()
                     {
                         LATITUDE=LATITUDE,
                             LONGITUDE=LONGITUDE

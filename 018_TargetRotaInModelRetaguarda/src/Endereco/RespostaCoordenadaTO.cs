@@ -2,6 +2,7 @@ namespace Target.RotaIn.Model.Retaguarda.Endereco
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
     using Target.RotaIn.Model.Base;
 
     /// <summary>

@@ -8,6 +8,7 @@ using Target.RotaIn.Model.Retaguarda.TipoVia;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.Retaguarda.Montagem {
 	

@@ -5,14 +5,14 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
     /// <summary>
     /// Maps to table TGTROTA_Pedagio. Each row is one toll plaza with its position.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.Table("TGTROTA_Pedagio")]
+    [System.ComponentModel.DataAnnotations.Schema.Table("TGTROTA_Pedagio")]
     public class PedagioTO : BaseTO
     {
         #region Propriedade "ID"
         private int id;
 
         [System.ComponentModel.DataAnnotations.Key]
-        [System.ComponentModel.DataAnnotations.Column("PedagioID")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("PedagioID")]
         public int ID
         {
             get { return this.id; }
@@ -23,7 +23,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         #region Propriedade "NOME_PRACA"
         private string nomePraca;
 
-        [System.ComponentModel.DataAnnotations.Column("NomePraca")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("NomePraca")]
         public string NOME_PRACA
         {
             get { return this.nomePraca; }
@@ -37,7 +37,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         /// </summary>
         private string direcao;
 
-        [System.ComponentModel.DataAnnotations.Column("Direcao")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Direcao")]
         public string DIRECAO
         {
             get { return this.direcao; }
@@ -48,7 +48,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         #region Propriedade "ENDERECO_DESCRICAO"
         private string enderecoDescricao;
 
-        [System.ComponentModel.DataAnnotations.Column("EnderecoDescricao")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("EnderecoDescricao")]
         public string ENDERECO_DESCRICAO
         {
             get { return this.enderecoDescricao; }
@@ -59,7 +59,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         #region Propriedade "CONCESSIONARIA"
         private string concessionaria;
 
-        [System.ComponentModel.DataAnnotations.Column("Concessionaria")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Concessionaria")]
         public string CONCESSIONARIA
         {
             get { return this.concessionaria; }
@@ -70,7 +70,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         #region Propriedade "TELEFONE"
         private string telefone;
 
-        [System.ComponentModel.DataAnnotations.Column("Telefone")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Telefone")]
         public string TELEFONE
         {
             get { return this.telefone; }
@@ -84,7 +84,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         /// </summary>
         private string estado;
 
-        [System.ComponentModel.DataAnnotations.Column("Estado")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Estado")]
         public string ESTADO
         {
             get { return this.estado; }
@@ -99,7 +99,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         /// </summary>
         private decimal latitude;
 
-        [System.ComponentModel.DataAnnotations.Column("Latitude")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Latitude")]
         public decimal LATITUDE
         {
             get { return this.latitude; }
@@ -114,7 +114,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedagio
         /// </summary>
         private decimal longitude;
 
-        [System.ComponentModel.DataAnnotations.Column("Longitude")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Longitude")]
         public decimal LONGITUDE
         {
             get { return this.longitude; }

@@ -7,7 +7,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
     /// Maps to table TGTROTA_Pedido. Each order belongs to exactly one stop through
     /// ID_PONTO_PARADA.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.Table("TGTROTA_Pedido")]
+    [System.ComponentModel.DataAnnotations.Schema.Table("TGTROTA_Pedido")]
     public class PedidoTO : BaseTO
     {
         #region Propriedade "ID"
@@ -16,7 +16,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// <summary>
         /// Key column PedidoID. Entity Framework treats it as the identity of the row.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.Column("PedidoID")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("PedidoID")]
         [System.ComponentModel.DataAnnotations.Key]
         public int ID
         {
@@ -31,7 +31,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// </summary>
         private int? seq_item_roteiro;
 
-        [System.ComponentModel.DataAnnotations.Column("SeqItemRoteiro")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("SeqItemRoteiro")]
         public int? SEQ_ITEM_ROTEIRO
         {
             get { return this.seq_item_roteiro; }
@@ -46,7 +46,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// </summary>
         private int codigo_empresa;
 
-        [System.ComponentModel.DataAnnotations.Column("CodigoEmpresa")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("CodigoEmpresa")]
         public int CODIGO_EMPRESA
         {
             get { return this.codigo_empresa; }
@@ -57,7 +57,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         #region Propriedade "NUMERO_PEDIDO"
         private int numero_pedido;
 
-        [System.ComponentModel.DataAnnotations.Column("NumeroPedido")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("NumeroPedido")]
         public int NUMERO_PEDIDO
         {
             get { return this.numero_pedido; }
@@ -68,7 +68,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         #region Propriedade "VALOR_PEDIDO"
         private decimal valor_pedido;
 
-        [System.ComponentModel.DataAnnotations.Column("ValorPedido")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("ValorPedido")]
         public decimal VALOR_PEDIDO
         {
             get { return this.valor_pedido; }
@@ -83,7 +83,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// </summary>
         private decimal? peso_bruto;
 
-        [System.ComponentModel.DataAnnotations.Column("PesoBruto")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("PesoBruto")]
         public decimal? PESO_BRUTO
         {
             get { return this.peso_bruto; }
@@ -94,7 +94,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         #region Propriedade "PESO_LIQUIDO"
         private decimal? peso_liquido;
 
-        [System.ComponentModel.DataAnnotations.Column("PesoLiquido")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("PesoLiquido")]
         public decimal? PESO_LIQUIDO
         {
             get { return this.peso_liquido; }
@@ -105,7 +105,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         #region Propriedade "VOLUME"
         private int? volume;
 
-        [System.ComponentModel.DataAnnotations.Column("Volume")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Volume")]
         public int? VOLUME
         {
             get { return this.volume; }
@@ -116,7 +116,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         #region Propriedade "CUBAGEM"
         private decimal? cubagem;
 
-        [System.ComponentModel.DataAnnotations.Column("Cubagem")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Cubagem")]
         public decimal? CUBAGEM
         {
             get { return this.cubagem; }
@@ -130,7 +130,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// 0.
         /// </summary>
         private int id_ponto_parada;
-        [System.ComponentModel.DataAnnotations.Column("PontoParadaID")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("PontoParadaID")]
         public int ID_PONTO_PARADA
         {
             get { return this.id_ponto_parada; }
@@ -142,7 +142,7 @@ namespace Target.RotaIn.Model.Retaguarda.Pedido
         /// ForeignKey names the scalar property ID_PONTO_PARADA. Renaming either member means
         /// updating this string.
         /// </summary>
-        [System.ComponentModel.DataAnnotations.ForeignKey("ID_PONTO_PARADA")]
+        [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ID_PONTO_PARADA")]
         public PontoParadaTO PONTO_PARADA
         {
             get { return this.pontoParada; }

@@ -3,6 +3,7 @@ using Target.RotaIn.Model.Retaguarda.Pedagio;
 using Target.RotaIn.Model.Retaguarda.Rota;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Target.RotaIn.Model.Retaguarda.PercursoRota
 {

@@ -3,6 +3,7 @@ namespace Target.RotaIn.Model.Retaguarda.PontoParada
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
     using Target.RotaIn.Model.Base;
     using Target.RotaIn.Model.Retaguarda.Endereco;
     using Target.RotaIn.Model.Retaguarda.Pedido;

@@ -3,6 +3,7 @@ using Target.RotaIn.Model.Retaguarda.Endereco;
 using Target.RotaIn.Model.Retaguarda.PontoParada;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 
 namespace Target.RotaIn.Model.Retaguarda.Rota {

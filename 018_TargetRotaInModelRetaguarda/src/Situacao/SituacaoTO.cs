@@ -5,13 +5,13 @@ namespace Target.RotaIn.Model.Retaguarda.Situacao
     /// <summary>
     /// Maps to table TGTROTA_Situacao. PontoParadaTO refers to it through ID_SITUACAO.
     /// </summary>
-    [System.ComponentModel.DataAnnotations.Table("TGTROTA_Situacao")]
+    [System.ComponentModel.DataAnnotations.Schema.Table("TGTROTA_Situacao")]
     public class SituacaoTO : BaseTO
     {
         #region Propriedade "ID"
         private int id;
 
-        [System.ComponentModel.DataAnnotations.Column("SituacaoID")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("SituacaoID")]
         public int ID
         {
             get { return this.id; }
@@ -25,7 +25,7 @@ namespace Target.RotaIn.Model.Retaguarda.Situacao
         /// </summary>
         private string codigo;
 
-        [System.ComponentModel.DataAnnotations.Column("Codigo")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Codigo")]
         public string CODIGO
         {
             get { return this.codigo; }
@@ -36,7 +36,7 @@ namespace Target.RotaIn.Model.Retaguarda.Situacao
         #region Propriedade "DESCRICAO"
         private string descricao;
 
-        [System.ComponentModel.DataAnnotations.Column("Descricao")]
+        [System.ComponentModel.DataAnnotations.Schema.Column("Descricao")]
         public string DESCRICAO
         {
             get { return this.descricao; }

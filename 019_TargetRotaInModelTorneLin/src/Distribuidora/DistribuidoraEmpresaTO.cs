@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 using Target.RotaIn.Model.Base;
 
 namespace Target.RotaIn.Model.TorneLin.Distribuidora

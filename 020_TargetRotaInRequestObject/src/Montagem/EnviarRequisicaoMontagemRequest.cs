@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Target.RotaIn.DataTransferObjects.Montagem;
-using Target.RotaIn.DataTransferObjects.Veiculo;
 
 namespace Target.RotaIn.RequestObject.Montagem
 {

@@ -25,7 +25,7 @@ namespace Target.RotaIn.WebService.Rota
                 Login.LoginHelper.LoginWebService(request);
                 var bll = new RequisicaoRotaBLL();
                 RequisicaoRotaTO requisicaoDTO = RequisicaoRotaMap.Converter(request.REQUISICAO_ROTA);
-                requisicaoDTO.TIPO_REQUISICAO = Tipo_Requisicao.Rota;
+                requisicaoDTO.TIPO_REQUISICAO = Tipo_Requisicao.RoteiroPadrao;
                 bll.ReceberRequisicaoRota(requisicaoDTO);
 
                 if (string.IsNullOrEmpty(requisicaoDTO.URL))
@@ -107,7 +107,7 @@ namespace Target.RotaIn.WebService.Rota
                 request.VALIDAR_HOSTNAME = true;
                 Login.LoginHelper.LoginWebService(request);
                 var requisicaoRotaTO = RequisicaoRotaMap.Converter(request.REQUISICAO_ROTA);
-                requisicaoRotaTO.TIPO_REQUISICAO = Tipo_Requisicao.Rota;
+                requisicaoRotaTO.TIPO_REQUISICAO = Tipo_Requisicao.RoteiroPadrao;
                 var respostaRotaTO = roteirizadorBLL.Roteirizar(requisicaoRotaTO);
                 respostaRotaTO.REQUISICAO_ROTA = null;
                 if (respostaRotaTO.ITENS_RESPOSTA != null)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalvoNix.DAL.TelvoTix;
 using ZalvoNix.Model.TelvoTix;
 using ZalvoNix.Model;
 using System.Linq.Expressions;
