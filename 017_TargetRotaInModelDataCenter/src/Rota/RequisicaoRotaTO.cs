@@ -86,10 +86,10 @@ namespace Target.RotaIn.Model.DataCenter.Rota
 		}
 
         /// <summary>
-        /// TIPO_REQUISICAO has no [NotMapped], so EF Code First may try to map it as its own column
-        /// alongside TipoRequisicaoID. It only casts to and from ID_TIPO_REQUISICAO, and an id with
-        /// no matching member still casts, yielding an unnamed enum value.
+        /// Not mapped: it only casts to and from ID_TIPO_REQUISICAO, and an id with no matching
+        /// member still casts, yielding an unnamed enum value.
         /// </summary>
+        [NotMapped]
         public Tipo_Requisicao TIPO_REQUISICAO
         {
             get { return (Tipo_Requisicao)ID_TIPO_REQUISICAO; }
