@@ -199,11 +199,9 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
 
             for (var i = 0; i < pracasPedagios.Count; i++)
             {
-                // The cast assumes every model returned is a EVNORIA_PracaPedagio. Any other
-                // subtype throws InvalidCastException.
-                if (((EVNORIA_PracaPedagio)pracasPedagios[i]).Paths != null)
+                if ((pracasPedagios[i]).Paths != null)
                 {
-                    object PathsDeserialized = jss.DeserializeObject(((EVNORIA_PracaPedagio)pracasPedagios[i]).Paths);
+                    object PathsDeserialized = jss.DeserializeObject((pracasPedagios[i]).Paths);
 
                     for (var j = 0; j < ((object[])PathsDeserialized).Length; j++)
                     {

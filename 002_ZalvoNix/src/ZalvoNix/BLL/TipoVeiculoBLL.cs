@@ -5,7 +5,7 @@ using ZalvoNix.Model;
 
 namespace ZalvoNix.BLL
 {
-    public class TipoVeiculoBLL : BaseBLL<TelvoTix.TGTROTA_TipoVeiculo>
+    public class TipoVeiculoBLL : BaseBLL<DAL.TelvoTix.TGTROTA_TipoVeiculo>
     {
 
         /// <summary>
