@@ -5,6 +5,7 @@ using Target.RotaIn.Model.Base;
 using Target.RotaIn.BLL.Base.Interface;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Helpers.Log;
+using Target.RotaIn.Helpers.Exceptions;
 
 namespace Target.RotaIn.BLL.Base
 {

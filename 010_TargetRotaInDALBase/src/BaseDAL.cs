@@ -314,9 +314,8 @@ namespace Target.RotaIn.DAL.Base
         using (BaseContext context = DBContextFactory.CreateContext(this.TIPO_CONTEXTO))
         {
           DbSet<T> dbset = this.getDbSet(context);
-          // The id is passed as long, so it must match the entity key type. Returns null when no
-          // row matches.
-          return dbset.Find(id);              
+          // Every key is an int, so the id is passed as one. Returns null when no row matches.
+          return dbset.Find((int)id);
         }
       }
       catch (Exception ex)

@@ -13,7 +13,7 @@ namespace Target.RotaIn.DAL.TorneLin
     {
 
         public DistribuidoraDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 
@@ -66,6 +66,22 @@ namespace Target.RotaIn.DAL.TorneLin
                 Helpers.Log.LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// Distribuidoras do filtro que utilizam o produto RotaPlan (produto painel 3).
+        /// </summary>
+        public List<DistribuidoraTO> ObterDistribuidorasComRotaPlan(DistribuidoraTO filtro)
+        {
+            List<int> ids = new ProdutoPainel.DistribuidoraProdutoPainelDAL().ObterIDDistrbuidoraUtilizaRotaPLan();
+            return ObterPeloExemplo(filtro ?? new DistribuidoraTO()).FindAll(x => ids.Contains(x.ID));
+        }
+
+        protected override Expression<Func<DistribuidoraTO, bool>> getWhere(Expression<Func<DistribuidoraTO, bool>> whereClause, DistribuidoraTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            return whereClause;
         }
     }
 }

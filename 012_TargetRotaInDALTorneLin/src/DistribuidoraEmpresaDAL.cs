@@ -11,7 +11,7 @@ namespace Target.RotaIn.DAL.TorneLin
     public class DistribuidoraEmpresaDAL : BaseDAL<DistribuidoraEmpresaTO>
     {
         public DistribuidoraEmpresaDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 
@@ -25,6 +25,13 @@ namespace Target.RotaIn.DAL.TorneLin
             exps = getWhere(exps, Exemplo);
 
             return base.ExecutarSelectEF(exps, 1000, "DISTRIBUIDORA");
+        }
+
+        protected override Expression<Func<DistribuidoraEmpresaTO, bool>> getWhere(Expression<Func<DistribuidoraEmpresaTO, bool>> whereClause, DistribuidoraEmpresaTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.CNPJ))
+                whereClause = whereClause.And(x => x.CNPJ == Exemplo.CNPJ);
+            return whereClause;
         }
     }
 }

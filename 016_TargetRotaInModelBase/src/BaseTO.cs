@@ -49,6 +49,7 @@ namespace Target.RotaIn.Model.Base
         /// <summary>
         /// Status da informação que o usuário deseja criar, editar, ler ou deletar
         /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public StatusModel STATUS_ENTIDADE { get; set; }
 
         /// <summary>

@@ -29,14 +29,13 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
                 // define o parametro auxiliar
                 string tgt_aux = EncrypterHelper.Cifrar(url_param,EncrypterHelper.chave);
 
-                HttpContext httpContext = System.Web.HttpContext.Current;
                 string url = "/token.ashx" +
-                    "?usr=" + httpContext.Server.UrlEncode(tgt_usr) +
-                    "&pwd=" + httpContext.Server.UrlEncode(tgt_pwd) +
-                    "&dist=" + httpContext.Server.UrlEncode(tgt_dist) +
-                    "&id=" + httpContext.Server.UrlEncode(id_tela) +
-                    "&idp=" + httpContext.Server.UrlEncode(tgt_idp) +
-                    "&aux=" + httpContext.Server.UrlEncode(tgt_aux);
+                    "?usr=" + HttpUtility.UrlEncode(tgt_usr) +
+                    "&pwd=" + HttpUtility.UrlEncode(tgt_pwd) +
+                    "&dist=" + HttpUtility.UrlEncode(tgt_dist) +
+                    "&id=" + HttpUtility.UrlEncode(id_tela) +
+                    "&idp=" + HttpUtility.UrlEncode(tgt_idp) +
+                    "&aux=" + HttpUtility.UrlEncode(tgt_aux);
 
                 return url;
 

@@ -76,7 +76,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                     //recarrega o ponto de parada
                     if (item_resposta.PONTO_PARADA == null && item_resposta.ID_PONTO_PARADA > 0)
                     {
-                        PontoParadaTO pontoParada = pontoParadaBLL.ObterUnicoPeloExemplo(new PontoParadaTO() { ID = item_resposta.ID_PONTO_PARADA }, levarDependencias: new string[]{"ENDERECO","PEDIDOS"});
+                        PontoParadaTO pontoParada = pontoParadaBLL.ObterUnicoPeloExemplo(new PontoParadaTO() { ID = item_resposta.ID_PONTO_PARADA }, Includes: new string[]{"ENDERECO","PEDIDOS"});
                         // Clears the link to the assembly request on the reloaded stop before it
                         // joins the route request.
                         pontoParada.ID_REQUISICAO_MONTAGEM = null;
@@ -96,7 +96,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 TipoVeiculoBLL tipoVeiculoBLL = new TipoVeiculoBLL();
                 TipoVeiculoTO tipoVeiculo = tipoVeiculoBLL.ObterUnicoPeloExemplo(
                                                                     new TipoVeiculoTO() { ID = (int)resposta_montagem.ID_TIPO_VEICULO },
-                                                                    levarDependencias: new string[]{"CATEGORIA_PEGADIO"});
+                                                                    Includes: new string[]{"CATEGORIA_PEGADIO"});
 
                 requisicao.CATEGORIA_PEDAGIO = tipoVeiculo.CATEGORIA_PEGADIO;
                 // Convert.ToDecimal and Convert.ToInt32 turn a null value into 0, so a vehicle

@@ -5,6 +5,7 @@ using Target.RotaIn.DAL.DataCenter.Montagem;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.Base;
 using Target.RotaIn.Model.DataCenter.Montagem;
+using Target.RotaIn.Model.DataCenter.Rota;
 using Target.RotaIn.Helpers;
 using Target.RotaIn.BLL.DataCenter.Rota;
 using Target.RotaIn.Model.DataCenter.PreRoteiro;

@@ -28,9 +28,9 @@ namespace Target.RotaIn.BLL.TorneLin.Permissao
         /// </summary>
         public List<PermissaoTO> ObterPermissoesTela(int id_tela, int id_perfil)
         {
-            // Points the shared SQL helper at the BACKOFFICE context before the query runs, since
-            // the helper reads this static value.
-            var retorno = new List<PermissaoTO>(); SqlServerHelper._CONTEXTO = CONTEXTO.BACKOFFICE;
+            // Points the shared SQL helper at the central database, which holds these tables,
+            // before the query runs, since the helper reads this static value.
+            var retorno = new List<PermissaoTO>(); SqlServerHelper._CONTEXTO = CONTEXTO.Target;
             var Query = string.Format(@"
 	        select pm.IDPermissao, pm.PermissaoDesc
 	        from TelaPermissaoPerfil tpf

@@ -1,3 +1,5 @@
+using System;
+using System.Linq.Expressions;
 using System.Data.SqlClient;
 using System.Data.Common;
 using LinqKit;
@@ -15,5 +17,12 @@ namespace Target.RotaIn.DAL.DataCenter.CategoriaPedagio
         public CategoriaPedagioDAL()
             : base(TipoContexto.DataCenter)
         { }
+
+        protected override Expression<Func<CategoriaPedagioTO, bool>> getWhere(Expression<Func<CategoriaPedagioTO, bool>> whereClause, CategoriaPedagioTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.CODIGO))
+                whereClause = whereClause.And(x => x.CODIGO == Exemplo.CODIGO);
+            return whereClause;
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Model.DataCenter.Configuracao;
 
@@ -9,5 +12,12 @@ namespace Target.RotaIn.DAL.DataCenter.Configuracao
     public class ConfiguracaoGeralDAL : BaseDAL<ConfiguracaoGeralTO>
     {
         public ConfiguracaoGeralDAL() : base(TipoContexto.DataCenter) { }
+
+        protected override Expression<Func<ConfiguracaoGeralTO, bool>> getWhere(Expression<Func<ConfiguracaoGeralTO, bool>> whereClause, ConfiguracaoGeralTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.NOME))
+                whereClause = whereClause.And(x => x.NOME == Exemplo.NOME);
+            return whereClause;
+        }
     }
 }

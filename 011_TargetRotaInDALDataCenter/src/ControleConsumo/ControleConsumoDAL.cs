@@ -217,5 +217,10 @@ namespace Target.RotaIn.DAL.DataCenter.ControleConsumo
             }
             return list;
         }
+
+        protected override Expression<Func<ControleConsumoTO, bool>> getWhere(Expression<Func<ControleConsumoTO, bool>> whereClause, ControleConsumoTO Exemplo)
+        {
+            return whereClause;
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Model.DataCenter.Empresa;
 
@@ -9,5 +12,12 @@ namespace Target.RotaIn.DAL.DataCenter.Empresa
     public class EmpresaDAL : BaseDAL<EmpresaTO>
     {
         public EmpresaDAL() : base(TipoContexto.DataCenter) { }
+
+        protected override Expression<Func<EmpresaTO, bool>> getWhere(Expression<Func<EmpresaTO, bool>> whereClause, EmpresaTO Exemplo)
+        {
+            if (Exemplo.CODIGO_EMRPESA != 0)
+                whereClause = whereClause.And(x => x.CODIGO_EMRPESA == Exemplo.CODIGO_EMRPESA);
+            return whereClause;
+        }
     }
 }

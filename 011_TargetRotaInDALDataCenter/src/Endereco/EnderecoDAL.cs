@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,6 +56,13 @@ namespace Target.RotaIn.DAL.DataCenter.Endereco
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<EnderecoTO, bool>> getWhere(Expression<Func<EnderecoTO, bool>> whereClause, EnderecoTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.ROWID_ENDERECO))
+                whereClause = whereClause.And(x => x.ROWID_ENDERECO == Exemplo.ROWID_ENDERECO);
+            return whereClause;
         }
     }
 }

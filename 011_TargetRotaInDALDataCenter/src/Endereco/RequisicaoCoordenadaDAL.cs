@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.DataCenter.Endereco;
@@ -12,5 +15,10 @@ namespace Target.RotaIn.DAL.DataCenter.Endereco
         #region Construtor
         public RequisicaoCoordenadaDAL() : base(TipoContexto.DataCenter) { }
         #endregion
+
+        protected override Expression<Func<RequisicaoCoordenadaTO, bool>> getWhere(Expression<Func<RequisicaoCoordenadaTO, bool>> whereClause, RequisicaoCoordenadaTO Exemplo)
+        {
+            return whereClause;
+        }
     }
 }

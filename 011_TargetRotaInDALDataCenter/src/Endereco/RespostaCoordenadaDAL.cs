@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
@@ -51,6 +53,13 @@ namespace Target.RotaIn.DAL.DataCenter.Endereco
                 LogHelper.ErroLog(ex);
                 throw;
             }
+        }
+
+        protected override Expression<Func<RespostaCoordenadaTO, bool>> getWhere(Expression<Func<RespostaCoordenadaTO, bool>> whereClause, RespostaCoordenadaTO Exemplo)
+        {
+            if (Exemplo.ROWID_RESPOSTA_COORDENADA.HasValue)
+                whereClause = whereClause.And(x => x.ROWID_RESPOSTA_COORDENADA == Exemplo.ROWID_RESPOSTA_COORDENADA);
+            return whereClause;
         }
     }
 }

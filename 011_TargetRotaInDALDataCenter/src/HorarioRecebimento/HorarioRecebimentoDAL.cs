@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,6 +93,17 @@ namespace Target.RotaIn.DAL.DataCenter.HorarioRecebimento
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<HorarioRecebimentoTO, bool>> getWhere(Expression<Func<HorarioRecebimentoTO, bool>> whereClause, HorarioRecebimentoTO Exemplo)
+        {
+            if (Exemplo.CODIGO_CLIENTE != 0)
+                whereClause = whereClause.And(x => x.CODIGO_CLIENTE == Exemplo.CODIGO_CLIENTE);
+            if (Exemplo.SEQ_RECEBIMENTO != 0)
+                whereClause = whereClause.And(x => x.SEQ_RECEBIMENTO == Exemplo.SEQ_RECEBIMENTO);
+            if (!string.IsNullOrEmpty(Exemplo.DIA_SEMANA))
+                whereClause = whereClause.And(x => x.DIA_SEMANA == Exemplo.DIA_SEMANA);
+            return whereClause;
         }
     }
 }

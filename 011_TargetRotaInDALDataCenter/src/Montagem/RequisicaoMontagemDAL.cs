@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using System.Data.SqlClient;
 
 using Target.RotaIn.DAL.Base;
@@ -12,5 +15,10 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
     {
         public RequisicaoMontagemDAL()
             : base(TipoContexto.DataCenter) { }
+
+        protected override Expression<Func<RequisicaoMontagemTO, bool>> getWhere(Expression<Func<RequisicaoMontagemTO, bool>> whereClause, RequisicaoMontagemTO Exemplo)
+        {
+            return whereClause;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -196,6 +198,15 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<RespostaMontagemTO, bool>> getWhere(Expression<Func<RespostaMontagemTO, bool>> whereClause, RespostaMontagemTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            if (Exemplo.ROWID_RESPOSTA_MONTAGEM.HasValue)
+                whereClause = whereClause.And(x => x.ROWID_RESPOSTA_MONTAGEM == Exemplo.ROWID_RESPOSTA_MONTAGEM);
+            return whereClause;
         }
     }
 }

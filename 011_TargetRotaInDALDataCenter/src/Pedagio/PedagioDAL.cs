@@ -1,3 +1,5 @@
+using System;
+using System.Linq.Expressions;
 using System.Data.SqlClient;
 using System.Data.Common;
 using LinqKit;
@@ -16,5 +18,16 @@ namespace Target.RotaIn.DAL.DataCenter.Pedagio
         public PedagioDAL()
             : base(TipoContexto.DataCenter)
         { }
+
+        protected override Expression<Func<PedagioTO, bool>> getWhere(Expression<Func<PedagioTO, bool>> whereClause, PedagioTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.NOME_PRACA))
+                whereClause = whereClause.And(x => x.NOME_PRACA == Exemplo.NOME_PRACA);
+            if (Exemplo.LATITUDE != 0)
+                whereClause = whereClause.And(x => x.LATITUDE == Exemplo.LATITUDE);
+            if (Exemplo.LONGITUDE != 0)
+                whereClause = whereClause.And(x => x.LONGITUDE == Exemplo.LONGITUDE);
+            return whereClause;
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Model.DataCenter.PercursoRota;
 
@@ -9,5 +12,10 @@ namespace Target.RotaIn.DAL.DataCenter.PercursoRota
     public class PercursoRotaDAL : BaseDAL<PercursoRotaTO>
     {
         public PercursoRotaDAL() : base(TipoContexto.DataCenter) { }
+
+        protected override Expression<Func<PercursoRotaTO, bool>> getWhere(Expression<Func<PercursoRotaTO, bool>> whereClause, PercursoRotaTO Exemplo)
+        {
+            return whereClause;
+        }
     }
 }

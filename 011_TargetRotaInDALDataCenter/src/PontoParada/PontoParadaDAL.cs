@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Linq;
 using Target.RotaIn.DAL.Base;
@@ -37,6 +39,15 @@ namespace Target.RotaIn.DAL.DataCenter.PontoParada
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<PontoParadaTO, bool>> getWhere(Expression<Func<PontoParadaTO, bool>> whereClause, PontoParadaTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            if (!string.IsNullOrEmpty(Exemplo.ROWID_PONTO_PARADA))
+                whereClause = whereClause.And(x => x.ROWID_PONTO_PARADA == Exemplo.ROWID_PONTO_PARADA);
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,5 +93,11 @@ namespace Target.RotaIn.DAL.DataCenter.Regiao
             }
         }
 
-      }
+        protected override Expression<Func<RegiaoTO, bool>> getWhere(Expression<Func<RegiaoTO, bool>> whereClause, RegiaoTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.CODIGO))
+                whereClause = whereClause.And(x => x.CODIGO == Exemplo.CODIGO);
+            return whereClause;
+        }
+    }
 }

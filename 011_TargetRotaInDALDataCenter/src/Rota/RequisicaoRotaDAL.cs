@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Linq;
 using Target.RotaIn.DAL.Base;
@@ -95,5 +97,17 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
             }
         }
 
+        protected override Expression<Func<RequisicaoRotaTO, bool>> getWhere(Expression<Func<RequisicaoRotaTO, bool>> whereClause, RequisicaoRotaTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            if (!string.IsNullOrEmpty(Exemplo.ROWID_REQUISICAO_ROTA))
+                whereClause = whereClause.And(x => x.ROWID_REQUISICAO_ROTA == Exemplo.ROWID_REQUISICAO_ROTA);
+            if (Exemplo.ID_TIPO_REQUISICAO != 0)
+                whereClause = whereClause.And(x => x.ID_TIPO_REQUISICAO == Exemplo.ID_TIPO_REQUISICAO);
+            if (Exemplo.ID_RESPOSTA_MONTAGEM.HasValue)
+                whereClause = whereClause.And(x => x.ID_RESPOSTA_MONTAGEM == Exemplo.ID_RESPOSTA_MONTAGEM);
+            return whereClause;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using LinqKit;
 using System;
 using System.Linq;
 using System.Text;
@@ -153,6 +155,17 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<RespostaRotaTO, bool>> getWhere(Expression<Func<RespostaRotaTO, bool>> whereClause, RespostaRotaTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            if (Exemplo.ROWID_RESPOSTA_ROTA.HasValue)
+                whereClause = whereClause.And(x => x.ROWID_RESPOSTA_ROTA == Exemplo.ROWID_RESPOSTA_ROTA);
+            if (Exemplo.ID_REQUISICAO_ROTA != 0)
+                whereClause = whereClause.And(x => x.ID_REQUISICAO_ROTA == Exemplo.ID_REQUISICAO_ROTA);
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Linq.Expressions;
+using LinqKit;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.Model.DataCenter.TipoCaminho;
 
@@ -9,5 +12,10 @@ namespace Target.RotaIn.DAL.DataCenter.TipoCaminho
     public class TipoCaminhoDAL : BaseDAL<TipoCaminhoTO>
     {
         public TipoCaminhoDAL() : base(TipoContexto.DataCenter) { }
+
+        protected override Expression<Func<TipoCaminhoTO, bool>> getWhere(Expression<Func<TipoCaminhoTO, bool>> whereClause, TipoCaminhoTO Exemplo)
+        {
+            return whereClause;
+        }
     }
 }

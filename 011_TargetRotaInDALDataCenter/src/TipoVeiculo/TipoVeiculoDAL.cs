@@ -1,3 +1,4 @@
+using System.Linq.Expressions;
 using System;
 using System.Data.SqlClient;
 using System.Data.Common;
@@ -39,6 +40,13 @@ namespace Target.RotaIn.DAL.DataCenter.TipoVeiculo
                 LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<TipoVeiculoTO, bool>> getWhere(Expression<Func<TipoVeiculoTO, bool>> whereClause, TipoVeiculoTO Exemplo)
+        {
+            if (Exemplo.ID != 0)
+                whereClause = whereClause.And(x => x.ID == Exemplo.ID);
+            return whereClause;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Target.RotaIn.DAL.TorneLin.Distribuidora
     {
 
         public DistribuidoraIndustriaDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 

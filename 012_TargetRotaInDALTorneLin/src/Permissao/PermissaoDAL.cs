@@ -10,7 +10,7 @@ namespace Target.RotaIn.DAL.TorneLin.Permissao
     public class PermissaoDAL : BaseDAL<PermissaoTO>
     {
         public PermissaoDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 

@@ -1,3 +1,5 @@
+using System;
+using LinqKit;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -12,7 +14,7 @@ namespace Target.RotaIn.DAL.TorneLin.Permissao
     public class TelaPermissaoPerfilDAL : BaseDAL<TelaPermissaoPerfilTO>
     {
         public TelaPermissaoPerfilDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 
@@ -37,6 +39,13 @@ namespace Target.RotaIn.DAL.TorneLin.Permissao
             List<TelaTO> Telas = registros.Where(x => (x.PERMISSAO_TELA.TELA.ID_TIPO_USO == Id_Tipo_Uso || x.PERMISSAO_TELA.TELA.ID_TIPO_USO == 0) && x.PERMISSAO_TELA.TELA.ATIVO).Select(x => x.PERMISSAO_TELA.TELA).Distinct().ToList();
                         
             return Telas;
+        }
+
+        protected override Expression<Func<TelaPermissaoPerfilTO, bool>> getWhere(Expression<Func<TelaPermissaoPerfilTO, bool>> whereClause, TelaPermissaoPerfilTO Exemplo)
+        {
+            if (Exemplo.ID_PERFIL != 0)
+                whereClause = whereClause.And(x => x.ID_PERFIL == Exemplo.ID_PERFIL);
+            return whereClause;
         }
     }
 }

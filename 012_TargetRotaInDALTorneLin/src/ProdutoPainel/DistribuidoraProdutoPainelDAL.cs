@@ -1,3 +1,4 @@
+using LinqKit;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,7 @@ namespace Target.RotaIn.DAL.TorneLin.ProdutoPainel
     public class DistribuidoraProdutoPainelDAL : BaseDAL<DistribuidoraProdutoPainelTO>
     {
         public DistribuidoraProdutoPainelDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
         
@@ -31,7 +32,7 @@ namespace Target.RotaIn.DAL.TorneLin.ProdutoPainel
 
                 // This method opens its own context and disposes it on return, so the query must
                 // be turned into a list inside this block.
-                using (BaseContext ctx = DBContextFactory.CreateContext(TipoContexto.TorneLin_Master))
+                using (BaseContext ctx = DBContextFactory.CreateContext(TipoContexto.Target))
                 {
                     IQueryable<int> resultado = (ctx as Base.Context.TargetContext).DistribuidoraProdutoPainel.Where(x => x.UTILIZA == true && x.PRODUTO_PAINEL_ID == id_produto_painel).Select(x => x.DISTRIBUIDORA_ID);
                     if (resultado != null)
@@ -46,6 +47,15 @@ namespace Target.RotaIn.DAL.TorneLin.ProdutoPainel
                 Helpers.Log.LogHelper.ErroLog(ex);
                 throw ex;
             }
+        }
+
+        protected override Expression<Func<DistribuidoraProdutoPainelTO, bool>> getWhere(Expression<Func<DistribuidoraProdutoPainelTO, bool>> whereClause, DistribuidoraProdutoPainelTO Exemplo)
+        {
+            if (Exemplo.DISTRIBUIDORA_ID != 0)
+                whereClause = whereClause.And(x => x.DISTRIBUIDORA_ID == Exemplo.DISTRIBUIDORA_ID);
+            if (Exemplo.PRODUTO_PAINEL_ID != 0)
+                whereClause = whereClause.And(x => x.PRODUTO_PAINEL_ID == Exemplo.PRODUTO_PAINEL_ID);
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using LinqKit;
 using System.Linq.Expressions;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.DAL.Base.Context;
@@ -12,8 +14,13 @@ namespace Target.RotaIn.DAL.TorneLin.Servidor
     public class ServidorDAL : BaseDAL<ServidorTO>
     {
         public ServidorDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
+        }
+
+        protected override Expression<Func<ServidorTO, bool>> getWhere(Expression<Func<ServidorTO, bool>> whereClause, ServidorTO Exemplo)
+        {
+            return whereClause;
         }
     }
 }

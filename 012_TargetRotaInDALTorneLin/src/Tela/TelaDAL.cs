@@ -1,3 +1,4 @@
+using System;
 using System.Linq.Expressions;
 using LinqKit;
 using Target.RotaIn.DAL.Base;
@@ -17,8 +18,13 @@ namespace Target.RotaIn.DAL.TorneLin.Tela
         /// Construtor que seta o contexto a ser usado em tempo de execução
         /// </summary>
         public TelaDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
+        }
+
+        protected override Expression<Func<TelaTO, bool>> getWhere(Expression<Func<TelaTO, bool>> whereClause, TelaTO Exemplo)
+        {
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using LinqKit;
 using System.Linq.Expressions;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.DAL.Base.Context;
@@ -12,8 +14,13 @@ namespace Target.RotaIn.DAL.TorneLin.Unet
     public class UnetDAL : BaseDAL<UnetTO>
     {
         public UnetDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
+        }
+
+        protected override Expression<Func<UnetTO, bool>> getWhere(Expression<Func<UnetTO, bool>> whereClause, UnetTO Exemplo)
+        {
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using LinqKit;
 using System.Linq.Expressions;
 using Target.RotaIn.DAL.Base;
 using Target.RotaIn.DAL.Base.Context;
@@ -12,8 +14,13 @@ namespace Target.RotaIn.DAL.TorneLin.Usuario
     public class LogAcessoDAL : BaseDAL<LogAcessoTO>
     {
         public LogAcessoDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
+        }
+
+        protected override Expression<Func<LogAcessoTO, bool>> getWhere(Expression<Func<LogAcessoTO, bool>> whereClause, LogAcessoTO Exemplo)
+        {
+            return whereClause;
         }
     }
 }

@@ -1,3 +1,4 @@
+using LinqKit;
 using System;
 using System.Linq.Expressions;
 using Target.RotaIn.DAL.Base;
@@ -11,7 +12,7 @@ namespace Target.RotaIn.DAL.TorneLin.Usuario
     {
 
         public UsuarioDAL()
-            : base(TipoContexto.TorneLin_Master)
+            : base(TipoContexto.Target)
         {
         }
 
@@ -25,8 +26,8 @@ namespace Target.RotaIn.DAL.TorneLin.Usuario
         {
             try
             {
-                // Sets the helper's shared context to TorneLin before the query runs.
-                SqlServerHelper._CONTEXTO = CONTEXTO.TorneLin;
+                // Sets the helper's shared context to the central database before the query runs.
+                SqlServerHelper._CONTEXTO = CONTEXTO.Target;
                 return SqlServerHelper.executeScalar<string>(string.Format(" Select dbo.ufnRotaPlanDecryptString('{0}')", (token ?? string.Empty).Replace("'", "''")));
             }
             catch (Exception ex)
@@ -35,6 +36,13 @@ namespace Target.RotaIn.DAL.TorneLin.Usuario
                 return string.Empty;
             }
             
+        }
+
+        protected override Expression<Func<UsuarioTO, bool>> getWhere(Expression<Func<UsuarioTO, bool>> whereClause, UsuarioTO Exemplo)
+        {
+            if (!string.IsNullOrEmpty(Exemplo.EMAIL))
+                whereClause = whereClause.And(x => x.EMAIL == Exemplo.EMAIL);
+            return whereClause;
         }
     }
 }

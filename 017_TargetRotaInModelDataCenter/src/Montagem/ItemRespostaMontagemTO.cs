@@ -13,6 +13,11 @@ namespace Target.RotaIn.Model.DataCenter.Montagem
     [Table("TGTROTA_ItemRespostaMontagem")]
     public class ItemRespostaMontagemTO : BaseTO
     {
+        /// <summary>
+        /// Names of the navigation properties, used as Include paths.
+        /// </summary>
+        public enum Fields { SITUACAO }
+
         private int id;
         private int? codigo_situacao;
         private int codigo_ponto_parada;

@@ -130,6 +130,11 @@ namespace Target.RotaIn.Model.DataCenter.Montagem
         /// </summary>
         public List<ItemRespostaMontagemTO> ITENS_RESPOSTA { get; set; }
 
+        /// <summary>
+        /// Names of the navigation properties, used as Include paths.
+        /// </summary>
+        public enum Fields { REQUISICAO_MONTAGEM, ITENS_RESPOSTA }
+
 
 
     }//end class
