@@ -97,6 +97,11 @@ namespace Target.RotaIn.DAL.Base.Context
             // with the same ID will collide.
             modelBuilder.Entity<TipoVeiculoTO>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
             modelBuilder.Entity<RespostaMontagemTO>().Property(x => x.ROWID_RESPOSTA_MONTAGEM).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+            // With the row id generated, EF no longer treats the int keys of these answers as
+            // identities on its own, so they are marked too.
+            modelBuilder.Entity<RespostaRotaTO>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+            modelBuilder.Entity<RespostaCoordenadaTO>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+            modelBuilder.Entity<RespostaMontagemTO>().Property(x => x.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             // Scale 5 keeps percentages such as 12.34567; precision 12 allows seven integer
             // digits.
             modelBuilder.Entity<RegiaoTO>().Property(x => x.PERCENTUAL_CUSTO_IDEAL).HasPrecision(12, 5);

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Target.RotaIn.WebService.Global" Language="C#" %>
