@@ -21,7 +21,7 @@ namespace Target.RotaIn.Helpers.Security
 
         /// <summary>
         /// AES-256 (chave = SHA-256 da chave em UTF-8, IV aleatório à frente do texto cifrado), em
-        /// Base64; quem põe o resultado numa URL o codifica (Server.UrlEncode).
+        /// Base64; quem põe o resultado numa URL o codifica (URLHelper).
         /// </summary>
         public static string Cifrar(string texto, string chave)
         {
