@@ -405,9 +405,9 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
             try
             {
                 Int32 id_requisicao = ObterIDRequisicaoPeloRowIdRespostaMontagem(rowid_resposta_montagem);
-                // Unlike ObterRequisicaoRotaPeloRowid, this does not check the ID first, and it
-                // relies on ObterRequisicaoRotaPeloId returning null when nothing is found.
-                return ObterRequisicaoRotaPeloId(id_requisicao);
+                // An ID of 0 means no route request was made from this answer; an example with ID 0
+                // would match any request, so it is not looked up.
+                return id_requisicao > 0 ? ObterRequisicaoRotaPeloId(id_requisicao) : null;
             }
             catch (Exception ex)
             {

@@ -18,6 +18,8 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
 
         protected override Expression<Func<RequisicaoMontagemTO, bool>> getWhere(Expression<Func<RequisicaoMontagemTO, bool>> whereClause, RequisicaoMontagemTO Exemplo)
         {
+            if (!string.IsNullOrEmpty(Exemplo.ROWID_REQUISICAO_MONTAGEM))
+                whereClause = whereClause.And(x => x.ROWID_REQUISICAO_MONTAGEM == Exemplo.ROWID_REQUISICAO_MONTAGEM);
             return whereClause;
         }
     }

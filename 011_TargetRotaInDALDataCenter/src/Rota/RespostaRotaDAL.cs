@@ -117,7 +117,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, (rowid_requisicao_rota ?? string.Empty).Replace("'", "''"));
 
-                int id_resposta = base.ExecutarScalar<int>(grava_sql);
+                int id_resposta = base.ExecutarScalar<int?>(grava_sql) ?? 0;
 
                 return id_resposta;
             }
