@@ -39,15 +39,18 @@ namespace Target.RotaIn.BLL.TorneLin.Permissao
 	        inner join Permissao pm on pm.IDPermissao = tp.IDPermissao
 	        where p.IDPerfil = {0}
 	        and	 tp.IDTela = {1}", id_perfil, id_tela);
-            var Command = SqlServerHelper.executeReader(Query);
-            // A null description becomes an empty string, so DESCRICAO is never null.
-            while (Command.Read())
+            // Disposing the reader closes its connection too.
+            using (var Command = SqlServerHelper.executeReader(Query))
             {
-                retorno.Add(new PermissaoTO
+                // A null description becomes an empty string, so DESCRICAO is never null.
+                while (Command.Read())
                 {
-                    ID = Convert.ToInt32(Command["IDPermissao"]),
-                    DESCRICAO = Convert.ToString(Command["PermissaoDesc"] != DBNull.Value ? Command["PermissaoDesc"] : "")
-                });
+                    retorno.Add(new PermissaoTO
+                    {
+                        ID = Convert.ToInt32(Command["IDPermissao"]),
+                        DESCRICAO = Convert.ToString(Command["PermissaoDesc"] != DBNull.Value ? Command["PermissaoDesc"] : "")
+                    });
+                }
             }
             return retorno;
         }

@@ -56,7 +56,7 @@ namespace ZalvoNix.BLL
                 throw therException;
             }
 
-            return false;
+            return true;
         }
     }
 }

@@ -253,9 +253,8 @@ namespace Target.RotaIn.Helpers.Log
                     {
                         sb.AppendLine();
                         sb.AppendLine(item.Key.ToString());
-                        // A null value in Data throws here, and ErroLog's catch then drops the
-                        // whole entry.
-                        sb.AppendLine(item.Value.ToString());
+                        // A null value in Data is written as an empty line.
+                        sb.AppendLine(Convert.ToString(item.Value));
                     }
                 }
             }
@@ -288,8 +287,8 @@ namespace Target.RotaIn.Helpers.Log
             sb.AppendLine("SO: " + Environment.OSVersion.VersionString);
             sb.AppendLine("Usuário do Windows: " + Environment.UserName);
 
-            // The key is opened from the 64/32-bit view of the current process and is never
-            // closed; a null result only skips the section.
+            // The key is opened from the 64/32-bit view of the current process and closed once
+            // read; a null result only skips the section.
             RegistryKey Key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP");
             if (Key != null)
             {
@@ -303,6 +302,7 @@ namespace Target.RotaIn.Helpers.Log
                     sb.AppendLine(line);
                 }
                 sb.AppendLine();
+                Key.Close();
             }
 
             sb.AppendLine();
