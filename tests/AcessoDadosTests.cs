@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Target.RotaIn.BLL.Base;
 using Target.RotaIn.BLL.DataCenter.Rota;
 using Target.RotaIn.BLL.TorneLin.Servidor;
 using Target.RotaIn.DAL.DataCenter.Rota;
@@ -38,6 +39,9 @@ namespace Target.RotaIn.Tests
                 servidor.STATUS_ENTIDADE = StatusModel.REMOVIDO;
                 bll.Salvar();
                 Assert.Null(new ServidorBLL().ObterPeloID(servidor.ID));
+
+                // Fora de uma requisição web, um nome que não está guardado dá null, como no Session.
+                Assert.Null(TransactionManager.getTransaction<ServidorTO>("ServidorTO-nenhum"));
             }
         }
 
@@ -47,21 +51,35 @@ namespace Target.RotaIn.Tests
             using (var db = new TestDatabase())
             {
                 db.Distribuidora("DIST_A");
-                var endereco = new EnderecoTO();
-                var requisicao = new RequisicaoRotaTO
-                {
-                    ROWID_REQUISICAO_ROTA = Guid.NewGuid().ToString(), TIPO_REQUISICAO = Tipo_Requisicao.RoteiroPadrao, STATUS_ENTIDADE = StatusModel.INSERIDO,
-                    EMPRESA = new EmpresaTO(), TIPO_ROTA = new TipoRotaTO(), TIPO_VIA = new TipoViaTO(), CATEGORIA_PEDAGIO = new CategoriaPedagioTO(),
-                    ENDERECO_ORIGEM = endereco, ENDERECO_DESTINO = endereco
-                };
-                new RequisicaoRotaDAL().Salvar(new TransactionBase<RequisicaoRotaTO> { data = requisicao });
+                RequisicaoRotaTO requisicao = Requisicao(Tipo_Requisicao.RoteiroPadrao);
                 RespostaRotaTO primeira = Resposta(requisicao), segunda = Resposta(requisicao);
+                RespostaRotaTO terceira = Resposta(Requisicao(Tipo_Requisicao.PreRoteiro));
                 var dal = new RespostaRotaDAL();
 
-                Assert.NotNull(dal.ObterRespostaPendenteSinc(null, 1));
+                Assert.Equal(primeira.ID, dal.ObterRespostaPendenteSinc(null, 1).ID);
                 Assert.Equal(segunda.ID, dal.ObterRespostaPendenteSinc(RowVersion(dal, primeira), 1).ID);
+                // Só as do tipo pedido: depois da segunda não há mais roteiro padrão, só o pré-roteiro.
                 Assert.Null(dal.ObterRespostaPendenteSinc(RowVersion(dal, segunda), 1));
+                Assert.Equal(terceira.ID, dal.ObterRespostaPendenteSinc(RowVersion(dal, segunda), 2).ID);
+
+                // Uma resposta alterada depois passa para o fim da fila: a mais antiga pendente vem primeiro.
+                using (var dc = db.DataCenter("DIST_A"))
+                    dc.Database.ExecuteSqlCommand("UPDATE TGTROTA_RespostaRota SET Mensagem = 'REVISTA' WHERE RespostaRotaID = " + primeira.ID);
+                Assert.Equal(segunda.ID, dal.ObterRespostaPendenteSinc(null, 1).ID);
             }
+        }
+
+        private static RequisicaoRotaTO Requisicao(Tipo_Requisicao tipo)
+        {
+            var endereco = new EnderecoTO();
+            var requisicao = new RequisicaoRotaTO
+            {
+                ROWID_REQUISICAO_ROTA = Guid.NewGuid().ToString(), TIPO_REQUISICAO = tipo, STATUS_ENTIDADE = StatusModel.INSERIDO,
+                EMPRESA = new EmpresaTO(), TIPO_ROTA = new TipoRotaTO(), TIPO_VIA = new TipoViaTO(), CATEGORIA_PEDAGIO = new CategoriaPedagioTO(),
+                ENDERECO_ORIGEM = endereco, ENDERECO_DESTINO = endereco
+            };
+            new RequisicaoRotaDAL().Salvar(new TransactionBase<RequisicaoRotaTO> { data = requisicao });
+            return requisicao;
         }
 
         private static RespostaRotaTO Resposta(RequisicaoRotaTO requisicao)

@@ -120,6 +120,11 @@ namespace Target.RotaIn.Tests
                 Assert.Equal(segunda.ROWID_RESPOSTA_COORDENADA, proxima.ROWID_RESPOSTA_COORDENADA);
                 Assert.Equal(-23.5505m, proxima.LATITUDE);
                 Assert.Null(bll.ObterRespostaPendenteSinc(Marcador(proxima.ROW_VERSION)));
+
+                // Uma resposta alterada depois passa para o fim da fila: a mais antiga pendente vem primeiro.
+                using (var dc = db.DataCenter("DIST_A"))
+                    dc.Database.ExecuteSqlCommand("UPDATE TGTROTA_RespostaCoordenada SET Mensagem = 'REVISTA' WHERE RowIdRespostaCoordenada = @p0", primeira.ROWID_RESPOSTA_COORDENADA);
+                Assert.Equal(segunda.ROWID_RESPOSTA_COORDENADA, CoordenadasMap.Converter(bll.ObterRespostaPendenteSinc(null)).ROWID_RESPOSTA_COORDENADA);
             }
         }
 

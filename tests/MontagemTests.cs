@@ -127,6 +127,15 @@ namespace Target.RotaIn.Tests
         }
 
         [Fact]
+        public void ValidacaoSemTipoDeVeiculoDaErro()
+        {
+            var resposta = new RespostaMontagemTO { ID_TIPO_ROTA = 1, ID_TIPO_VIA = 1, ITENS_RESPOSTA = new List<ItemRespostaMontagemTO> { new ItemRespostaMontagemTO() } };
+            List<ValidacaoBaseTO> validacoes = new ValidarMontagemBLL().ValidarRespostaMontagem(resposta, new RequisicaoMontagemTO());
+            ValidacaoBaseTO erro = Assert.Single(validacoes, v => v.TIPO_VALIDACAO == Tipo_Validacao.Erro);
+            Assert.Equal("Tipo de Veiculo não foi informado", erro.MENSAGEM);
+        }
+
+        [Fact]
         public void ObterRespostaMontagemDaAprovadaSeguinteAoMarcadorEPulaNaoAprovada()
         {
             using (var db = new TestDatabase())
@@ -137,7 +146,7 @@ namespace Target.RotaIn.Tests
                 EnviarRequisicao(Guid.NewGuid().ToString());
                 EnviarRequisicao(rowid);
                 RespostaMontagemTO primeira = GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, true);
-                GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, false);
+                RespostaMontagemTO segunda = GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, false);
                 RespostaMontagemTO terceira = GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, true);
                 var bll = new RespostaMontagemBLL();
 
@@ -160,8 +169,15 @@ namespace Target.RotaIn.Tests
                 Assert.Equal("SUCESSO", dto.SITUACAO_DESCRICAO);
                 Assert.Equal(170.5M, dto.TOTAL_VALOR_PEDIDOS);
 
-                Assert.Null(bll.ObterRespostaPendenteSinc("0x" + BitConverter.ToString(achada.ROW_VERSION).Replace("-", ""), Tipo_Resposta.Simular_Roteiro));
+                marcador = "0x" + BitConverter.ToString(achada.ROW_VERSION).Replace("-", "");
+                Assert.Null(bll.ObterRespostaPendenteSinc(marcador, Tipo_Resposta.Simular_Roteiro));
                 Assert.Null(bll.ObterRespostaPendenteSinc(null, Tipo_Resposta.Pre_Roteiro));
+
+                // Aprovadas na ordem inversa da gravação: vem antes a aprovada antes, e a outra fica para a próxima.
+                RespostaMontagemTO quarta = GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, false);
+                bll.AprovarRespostaMontagem(quarta.ID);
+                bll.AprovarRespostaMontagem(segunda.ID);
+                Assert.Equal(quarta.ID, bll.ObterRespostaPendenteSinc(marcador, Tipo_Resposta.Simular_Roteiro).ID);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Target.RotaIn.Tests
         /// licence spent): the route request is built from the answer as ProcessarMontagemBLL builds
         /// it, and RoteirizadorBLL stores it and its successful answer.
         /// </summary>
-        static RequisicaoRotaTO RoteirizarResposta(string rowid_montagem, RespostaMontagemTO resposta)
+        static RequisicaoRotaTO RoteirizarResposta(string rowid_montagem, RespostaMontagemTO resposta, bool comPartida = true, decimal km = 30M)
         {
             RequisicaoMontagemTO montagem = new RequisicaoMontagemBLL().ObterRequisicaoMontagemPeloRowId(rowid_montagem);
             TipoVeiculoTO veiculo = new TipoVeiculoBLL().ObterUnicoPeloExemplo(new TipoVeiculoTO { ID = 5 }, "CATEGORIA_PEGADIO");
@@ -38,11 +38,22 @@ namespace Target.RotaIn.Tests
                 TIPO_VIA = montagem.TIPO_VIA_PADRAO, OTIMIZAR = true, PONTOS_PARADAS = pontos, CATEGORIA_PEDAGIO = veiculo.CATEGORIA_PEGADIO, CUSTO_KM = veiculo.VALOR_KM.Value,
                 ID_CATEGORIA_PEDAGIO = veiculo.CATEGORIA_PEDAGIO_ID.Value
             };
-            var roteiro = new RespostaRotaTO { DISTANCIA_TOTAL = 90M, TEMPO_TOTAL_TIME = TimeSpan.FromHours(1.5), ITENS_RESPOSTA = new List<ItemRespostaRotaTO> { new ItemRespostaRotaTO { ORDEM = 0, TEMPO = "00:00:00" } } };
-            roteiro.ITENS_RESPOSTA.AddRange(pontos.Select((p, i) => new ItemRespostaRotaTO { ORDEM = i + 1, ROWID_PONTO_PARADA = p.ROWID_PONTO_PARADA, DISTANCIA = 30M * (i + 1), TEMPO = "00:30:00", TEMPO_SEGUNDOS = 1800 }));
+            var roteiro = new RespostaRotaTO { DISTANCIA_TOTAL = 3 * km, TEMPO_TOTAL_TIME = TimeSpan.FromHours(1.5), ITENS_RESPOSTA = new List<ItemRespostaRotaTO>() };
+            if (comPartida)
+                roteiro.ITENS_RESPOSTA.Add(new ItemRespostaRotaTO { ORDEM = 0, TEMPO = "00:00:00" });
+            roteiro.ITENS_RESPOSTA.AddRange(pontos.Select((p, i) => new ItemRespostaRotaTO { ORDEM = i + 1, ROWID_PONTO_PARADA = p.ROWID_PONTO_PARADA, DISTANCIA = km * (i + 1), TEMPO = "00:30:00", TEMPO_SEGUNDOS = 1800 }));
             RespostaRotaTO respostaRota = new RoteirizadorBLL().Roteirizar(requisicao, roteiro);
             Assert.Equal(Situacao_Resposta.Sucesso, respostaRota.SITUACAO);
             return requisicao;
+        }
+
+        /// <summary>An assembly request of two stops and one approved answer to it.</summary>
+        static RespostaMontagemTO MontagemAprovada(TestDatabase db, string rowid_montagem)
+        {
+            db.Distribuidora("DIST_P");
+            using (var dc = db.DataCenter("DIST_P")) MontagemTests.SemearCadastros(dc);
+            MontagemTests.EnviarRequisicao(rowid_montagem);
+            return MontagemTests.GravarResposta(rowid_montagem, Tipo_Resposta.Simular_Roteiro, true);
         }
 
         [Fact]
@@ -50,11 +61,8 @@ namespace Target.RotaIn.Tests
         {
             using (var db = new TestDatabase())
             {
-                db.Distribuidora("DIST_P");
-                using (var dc = db.DataCenter("DIST_P")) MontagemTests.SemearCadastros(dc);
                 string rowid_montagem = Guid.NewGuid().ToString();
-                MontagemTests.EnviarRequisicao(rowid_montagem);
-                RespostaMontagemTO resposta = MontagemTests.GravarResposta(rowid_montagem, Tipo_Resposta.Simular_Roteiro, true);
+                RespostaMontagemTO resposta = MontagemAprovada(db, rowid_montagem);
                 RespostaMontagemTO outra = MontagemTests.GravarResposta(rowid_montagem, Tipo_Resposta.Simular_Roteiro, true);
                 RoteirizarResposta(rowid_montagem, outra);
                 RequisicaoRotaTO gravada = RoteirizarResposta(rowid_montagem, resposta);
@@ -81,6 +89,25 @@ namespace Target.RotaIn.Tests
                 Assert.Equal("SUCESSO", respostaDTO.SITUACAO_DESCRICAO);
                 Exception naoEncontrada = Assert.ThrowsAny<Exception>(() => respostaBLL.ObterRespostaRotaPeloRowidRequisicao(Guid.NewGuid().ToString()));
                 Assert.Equal("Não Encontrado ID Resposta Rota pelo Rowid da requisição", naoEncontrada.Message);
+            }
+        }
+
+        [Fact]
+        public void RoteiroSemPartidaNemDistanciaGuardaOsTotais()
+        {
+            using (var db = new TestDatabase())
+            {
+                string rowid_montagem = Guid.NewGuid().ToString();
+                RespostaMontagemTO resposta = MontagemAprovada(db, rowid_montagem);
+
+                // Todas as paradas no próprio depósito: distância zero e nenhum item de partida.
+                RoteirizarResposta(rowid_montagem, resposta, false, 0M);
+                using (var dc = db.DataCenter("DIST_P"))
+                {
+                    RespostaRotaTO guardada = dc.TGTROTA_RespostaRota.Include("ITENS_RESPOSTA").Single();
+                    Assert.Equal(3, guardada.QUANTIDADE_PEDIDOS);
+                    Assert.All(guardada.ITENS_RESPOSTA, i => Assert.Equal(0M, i.CUSTO));
+                }
             }
         }
     }

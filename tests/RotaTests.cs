@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Target.RotaIn.BLL.Base;
 using Target.RotaIn.BLL.DataCenter.APIMapas;
 using Target.RotaIn.BLL.DataCenter.ControleConsumo;
 using Target.RotaIn.BLL.DataCenter.Rota;
+using Target.RotaIn.BLL.DataCenter.TipoCaminho;
 using Target.RotaIn.DataTransferObjects.CategoriaPedagio;
 using Target.RotaIn.DataTransferObjects.Endereco;
 using Target.RotaIn.DataTransferObjects.Pedido;
@@ -125,6 +127,8 @@ namespace Target.RotaIn.Tests
                 // Nearest neighbour from Curitiba: Londrina, then Campinas, then São Paulo.
                 var paradas = resposta.ITENS_RESPOSTA.Where(i => i.ID_PONTO_PARADA.HasValue).OrderBy(i => i.ORDEM).ToList();
                 Assert.Equal(new[] { 1, 2, 3 }, paradas.Select(i => i.ORDEM));
+                // A volta a Curitiba (o item sem parada) fica no fim.
+                Assert.Null(resposta.ITENS_RESPOSTA.Last().ID_PONTO_PARADA);
                 using (var dc = db.DataCenter("DIST_A"))
                 {
                     var clientes = paradas.Select(i => dc.TGTROTA_PontoParada.Single(p => p.ID == i.ID_PONTO_PARADA).CODIGO_CLIENTE);
@@ -139,6 +143,44 @@ namespace Target.RotaIn.Tests
                     Assert.Equal(resposta.CUSTO_TOTAL, guardada.ITENS_RESPOSTA.Sum(i => i.CUSTO));
                     Assert.Equal("SUCESSO", dc.TGTROTA_RequisicaoRota.Single().SITUACAO_DESCRICAO);
                 }
+
+                // Um tipo de caminho ainda não gravado é gravado com o próprio código e achado de novo.
+                int id_caminho = new TipoCaminhoBLL().ObterTipoCaminhoPeloCodigo("RODOVIA").ID;
+                Assert.Equal(id_caminho, new TipoCaminhoBLL().ObterTipoCaminhoPeloCodigo("RODOVIA").ID);
+            }
+        }
+
+        [Fact]
+        public void RoteiroProntoFicaLigadoARequisicaoEAsParadas()
+        {
+            using (var db = new TestDatabase())
+            {
+                var requisicao = Requisicao(Cadastros(db), Parada(1, "Londrina", "PR", 100m), Parada(2, "Campinas", "SP", 100m));
+                var roteiro = new RespostaRotaTO { SITUACAO = Situacao_Resposta.Sucesso, DATA_HORA = DateTime.Now, DISTANCIA_TOTAL = 90M, TEMPO_TOTAL_TIME = TimeSpan.FromHours(1.5), ITENS_RESPOSTA = new List<ItemRespostaRotaTO> { new ItemRespostaRotaTO() } };
+                roteiro.ITENS_RESPOSTA.AddRange(requisicao.PONTOS_PARADAS.Select((p, i) => new ItemRespostaRotaTO { ORDEM = i + 1, ROWID_PONTO_PARADA = p.ROWID_PONTO_PARADA, DISTANCIA = 30M * (i + 1) }));
+                new RoteirizadorBLL().RoteirizarArcGIS(requisicao, roteiro);
+                using (var dc = db.DataCenter("DIST_A"))
+                {
+                    var guardada = dc.TGTROTA_RespostaRota.Include("ITENS_RESPOSTA").Single();
+                    Assert.Equal(dc.TGTROTA_RequisicaoRota.Single().ID, guardada.ID_REQUISICAO_ROTA);
+                    Assert.Equal(dc.TGTROTA_PontoParada.Select(p => p.ID).OrderBy(id => id), guardada.ITENS_RESPOSTA.Where(i => i.ID_PONTO_PARADA.HasValue).Select(i => i.ID_PONTO_PARADA.Value).OrderBy(id => id));
+                }
+            }
+        }
+
+        [Fact]
+        public void RespostaParaOMapaAceitaParadaSemValorEItemForaDasParadas()
+        {
+            using (var db = new TestDatabase())
+            {
+                var resposta = Roteirizar(Requisicao(Cadastros(db), Parada(1, "Londrina", "PR", 0m), Parada(2, "Campinas", "SP", 100m)));
+                RequisicaoRotaTO requisicao = new RequisicaoRotaBLL().ObterRequisicaoRotaPeloId(resposta.ID_REQUISICAO_ROTA);
+                // A parada de Campinas já não está entre as da requisição.
+                requisicao.PONTOS_PARADAS.RemoveAll(p => p.CODIGO_CLIENTE == 2);
+
+                new RespostaRotaBLL().ObterRespostaRotaParaServicoAjax(resposta, requisicao);
+                var londrina = resposta.ITENS_RESPOSTA.Single(i => i.ID_PONTO_PARADA == requisicao.PONTOS_PARADAS.Single().ID);
+                Assert.Equal(0M, londrina.PERCENTUAL_CUSTO_SOBRE_VENDA);
             }
         }
 

@@ -81,7 +81,7 @@ namespace Target.RotaIn.BLL.Base
                 try
                 {
                     // The existence check comes first so that a missing state raises this message
-                    // instead of a KeyNotFoundException from the dictionary.
+                    // instead of returning a null transaction.
                     if (!TransactionManager.Exists(_transactionName))
                     {
                         // Se a transação nao estiver no context, da erro!!!

@@ -91,7 +91,7 @@ namespace Target.RotaIn.BLL.Base
                         return HttpContext.Current.Session[name] as TransactionBase<T>;
                     else
                         // Obtém o do Dictionary
-                        return _dic[name] as TransactionBase<T>;
+                        return (_dic.ContainsKey(name) ? _dic[name] : null) as TransactionBase<T>;
                 }
             }
             catch (Exception ex)

@@ -487,6 +487,7 @@ namespace Target.RotaIn.DAL.Base
 
           cmd.CommandText = procedure;
           cmd.CommandType = CommandType.StoredProcedure;
+          cmd.Parameters.AddRange(parameters);
 
           // Translate maps result columns by name onto TEntity. The list must be built before the
           // context closes the reader.
@@ -519,9 +520,12 @@ namespace Target.RotaIn.DAL.Base
 
           cmd.CommandText = procedure;
           cmd.CommandType = CommandType.StoredProcedure;
+          cmd.Parameters.AddRange(parameters);
 
-          // An empty result gives null, which only a reference or nullable TEntity can take.
-          return (TEntity)cmd.ExecuteScalar();
+          // An empty result or a database null gives null, which only a reference or nullable
+          // TEntity can take.
+          object valor = cmd.ExecuteScalar();
+          return (TEntity)(valor is DBNull ? null : valor);
         }
       }
       catch (Exception ex)

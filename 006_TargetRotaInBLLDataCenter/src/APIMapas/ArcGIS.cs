@@ -464,8 +464,8 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                         continue;
                     }
 
-                    // The service sequence is 1-based and ORDEM is 0-based. The destination item
-                    // keeps ORDEM 0 and is still sorted by it.
+                    // The service sequence is 1-based and ORDEM is 0-based, for the destination item
+                    // too, so it is sorted last.
                     item.ORDEM = Convert.ToInt32(attributes["Sequence"]) - 1;
                     item.DISTANCIA = Convert.ToDecimal(attributes["Cumul_Kilometers"]);
 
@@ -478,6 +478,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 var attributesDestino = RecuperaItemRota(requisicao.ENDERECO_DESTINO.ROWID_ENDERECO, result);
                 // If the destination is not found among the stops, attributesDestino is null and
                 // this throws. The catch logs and rethrows it.
+                itemDestino.ORDEM = Convert.ToInt32(attributesDestino["Sequence"]) - 1;
                 itemDestino.DISTANCIA = Convert.ToDecimal(attributesDestino["Cumul_Kilometers"]);
                 itens.Add(itemDestino);
 
@@ -984,7 +985,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 string mapaURL = @"http://geocode.arcgis.com/arcgis/rest/services/World/GeocodeServer/findAddressCandidates?Address={0}&City={1}&Region={2}&Postal={3}&sourceCountry=BRA&outFields=geometry&forStorage=false&f=pjson";
 
                 var endAr = string.Format("{0} {1}", endereco.LOGRADOURO, endereco.NUMERO);
-                var urlMapaRequest2 = string.Format(mapaURL, endAr, endereco.MUNICIPIO, RetornarEstadoPorCodigo(endereco.ESTADO), endereco.CEP);
+                var urlMapaRequest2 = string.Format(mapaURL, WebUtility.UrlEncode(endAr), WebUtility.UrlEncode(endereco.MUNICIPIO), WebUtility.UrlEncode(RetornarEstadoPorCodigo(endereco.ESTADO)), WebUtility.UrlEncode(endereco.CEP));
 
                 using (WebClient Client = new WebClient())
                 {
@@ -1022,11 +1023,10 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 retorno.ORIGEM_COORDENADAS = Origem_Coordenadas.Geocodificacao;
                 retorno.FONTE_COORDENADAS = Fonte_Coordenadas.Endereco;
                 retorno.AGENTE_COORDENADAS = Agente_Coordenadas.ArcGIS;
-                // The service returns dot decimals, which are swapped for commas before
-                // Convert.ToDecimal. This parse uses the current culture, so the result depends on
-                // the thread culture being comma-decimal.
-                retorno.LATITUDE = Convert.ToDecimal(latitude.Replace(".", ","));
-                retorno.LONGITUDE = Convert.ToDecimal(longitude.Replace(".", ","));
+                // The serializer gives the coordinates as numbers, converted without going through
+                // text, so the thread culture does not change them.
+                retorno.LATITUDE = Convert.ToDecimal(lat);
+                retorno.LONGITUDE = Convert.ToDecimal(lon);
                 // Coordinates are kept at six decimal places.
                 retorno.LATITUDE = Math.Round(retorno.LATITUDE.Value, 6);
                 retorno.LONGITUDE = Math.Round(retorno.LONGITUDE.Value, 6);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using Target.RotaIn.Helpers.Log;
 using Target.RotaIn.Model.DataCenter.Endereco;
@@ -26,7 +27,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                                                                                        endereco.ESTADO,
                                                                                        endereco.CEP);
 
-                string url = string.Format("https://maps.googleapis.com/maps/api/geocode/xml?address={0}&sensor=false", enderecoCompleto);
+                string url = string.Format("https://maps.googleapis.com/maps/api/geocode/xml?address={0}&sensor=false", Uri.EscapeDataString(enderecoCompleto));
 
                 XmlDocument xmldoc = new XmlDocument();
                 XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit };
@@ -45,8 +46,8 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 coord.ORIGEM_COORDENADAS = Origem_Coordenadas.CEP;
                 coord.FONTE_COORDENADAS = Fonte_Coordenadas.SistemaTerceiro;
                 coord.AGENTE_COORDENADAS = Agente_Coordenadas.Google;
-                coord.LATITUDE = Convert.ToDecimal(lat.Replace(".", ","));
-                coord.LONGITUDE = Convert.ToDecimal(lng.Replace(".", ","));
+                coord.LATITUDE = Convert.ToDecimal(lat, CultureInfo.InvariantCulture);
+                coord.LONGITUDE = Convert.ToDecimal(lng, CultureInfo.InvariantCulture);
 
                 coord.LATITUDE = Math.Round((decimal)coord.LATITUDE, 6);
                 coord.LONGITUDE = Math.Round((decimal)coord.LONGITUDE, 6);

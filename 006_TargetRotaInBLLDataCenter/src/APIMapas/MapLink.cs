@@ -216,8 +216,9 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 item = new ItemRespostaRotaTO();
                 item.RESPOSTA_ROTA = respostaRota;
                 item.ID_RESPOSTA_ROTA = respostaRota.ID;
-                // The destination item uses the distance of the last summary entry. ORDEM is left
-                // unset and no stop ID is filled in.
+                // The destination item takes the position and distance of the last summary entry,
+                // so it is sorted last. No stop ID is filled in.
+                item.ORDEM = result.routeSummary.Count - 1;
                 item.DISTANCIA = Convert.ToDecimal((result.routeSummary.Last().distance));
                 listaItensResposta.Add(item);
 

@@ -42,10 +42,10 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
         {
             List<ValidacaoBaseTO> lista = new List<ValidacaoBaseTO>();
 
-            if (resposta.ID_TIPO_ROTA <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Rota"))); }
-            if (resposta.ID_TIPO_VIA <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Via"))); }
+            if ((resposta.ID_TIPO_ROTA ?? 0) <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Rota"))); }
+            if ((resposta.ID_TIPO_VIA ?? 0) <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Via"))); }
             if (resposta.ITENS_RESPOSTA == null || resposta.ITENS_RESPOSTA.Count <= 0) { lista.Add(getErro("Nenhum pedido selecionado para geração do roteiro")); }
-            if (resposta.ID_TIPO_VEICULO <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Veiculo"))); }
+            if ((resposta.ID_TIPO_VEICULO ?? 0) <= 0) { lista.Add(getErro(string.Format(_mensagemErroBase, "Tipo de Veiculo"))); }
 
             // Capacity is checked only when the vehicle type record exists and has both cubage and
             // weight filled, since ValidarCadastroTipoVeiculo returns false after adding any

@@ -167,9 +167,9 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
             cores_disponiveis.Add("olive");
             cores_disponiveis.Add("yellow");
             cores_disponiveis.Add("tomato");
-            cores_disponiveis.Add("olive");
+            cores_disponiveis.Add("silver");
             cores_disponiveis.Add("indigo");
-            cores_disponiveis.Add("maroon");
+            cores_disponiveis.Add("brown");
             cores_disponiveis.Add("gold");
             cores_disponiveis.Add("salmon");
             cores_disponiveis.Add("sienna");

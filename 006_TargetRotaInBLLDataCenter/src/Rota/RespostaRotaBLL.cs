@@ -135,13 +135,13 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
 
             // The stop with no stop id (null or zero) is treated as the departure point; its cost
             // is spread over the scheduled stops and then set to zero below. If no such item
-            // exists, pontoPartidaZero is null and the loop below throws.
+            // exists, there is no departure cost to spread.
             ItemRespostaRotaTO pontoPartidaZero = resposta.ITENS_RESPOSTA.Find(x => x.ID_PONTO_PARADA == null || x.ID_PONTO_PARADA == 0);
 
             List<ItemRespostaRotaTO> pontosProgramados = resposta.ITENS_RESPOSTA.Where(x => x.ID_PONTO_PARADA.HasValue && x.ID_PONTO_PARADA > 0).ToList();
 
-            // A zero sum here makes the division in the loop throw DivideByZeroException; an empty
-            // pontosProgramados makes Last() throw.
+            // A zero sum here gives every stop a zero share; an empty pontosProgramados makes
+            // Last() throw.
             decimal custoTotalProgramado = pontosProgramados.Sum(x => x.CUSTO);
 
             foreach (ItemRespostaRotaTO item in pontosProgramados)
@@ -149,8 +149,8 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 // Each stop's share of the scheduled cost decides how much of the departure cost
                 // and of the total toll it takes. Example: costs 20 and 60 give shares of 0.25 and
                 // 0.75, so a 40 departure cost adds 10 and 30.
-                decimal percentualCusto = item.CUSTO / custoTotalProgramado;
-                decimal custoPonto = pontoPartidaZero.CUSTO * percentualCusto;
+                decimal percentualCusto = custoTotalProgramado == 0 ? 0 : item.CUSTO / custoTotalProgramado;
+                decimal custoPonto = pontoPartidaZero == null ? 0 : pontoPartidaZero.CUSTO * percentualCusto;
                 decimal pedagio = resposta.CUSTO_TOTAL_PEDAGIO * percentualCusto;
                 // Math.Round with no digit count rounds to whole units, using banker's rounding on
                 // decimal.
@@ -165,8 +165,11 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
             decimal difereca = resposta.CUSTO_TOTAL - totalCusto;
             pontosProgramados.Last().CUSTO = pontosProgramados.Last().CUSTO + difereca;
 
-            pontoPartidaZero.CUSTO = 0;
-            pontoPartidaZero.PERCENTUAL_CUSTO = 0;
+            if (pontoPartidaZero != null)
+            {
+                pontoPartidaZero.CUSTO = 0;
+                pontoPartidaZero.PERCENTUAL_CUSTO = 0;
+            }
         }
 
         private static void CalcularTempoPorPontoParada(RespostaRotaTO resposta)
@@ -176,8 +179,8 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 decimal distancia = item.DISTANCIA;
                 decimal distanciaTotal = resposta.DISTANCIA_TOTAL;
                 // Each stop gets the share of total time equal to its share of total distance. A
-                // DISTANCIA_TOTAL of zero throws DivideByZeroException.
-                decimal calculoPorKm = (distancia / distanciaTotal);
+                // DISTANCIA_TOTAL of zero gives every stop a zero share.
+                decimal calculoPorKm = distanciaTotal == 0 ? 0 : (distancia / distanciaTotal);
 
                 double tempoTotal = resposta.TEMPO_TOTAL_TIME.TotalMinutes;
                 decimal calculoPorTempo = Convert.ToDecimal(calculoPorKm) * Convert.ToDecimal(tempoTotal); //Em descimal minutos
@@ -392,9 +395,8 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
 
                 decimal valorPedidos = ponto_parada.PEDIDOS.Sum(y => y.VALOR_PEDIDO);
                 itemRespota.VALOR_PEDIDOS = valorPedidos;
-                // A stop whose orders sum to zero throws DivideByZeroException here, which is
-                // logged and rethrown.
-                itemRespota.PERCENTUAL_CUSTO_SOBRE_VENDA = (itemRespota.CUSTO / itemRespota.VALOR_PEDIDOS) * 100;
+                // With no order value the percentage is reported as 0 instead of dividing by zero.
+                itemRespota.PERCENTUAL_CUSTO_SOBRE_VENDA = itemRespota.VALOR_PEDIDOS > 0 ? (itemRespota.CUSTO / itemRespota.VALOR_PEDIDOS) * 100 : 0;
 
             }
             catch (Exception e)
@@ -417,6 +419,9 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                     if (x.ID_PONTO_PARADA > 0)
                     {
                         ponto_parada = requisicaoTO.PONTOS_PARADAS.Find(p => p.ID == x.ID_PONTO_PARADA);
+                        // An item whose stop is not among the request's stops gets no hours.
+                        if (ponto_parada == null)
+                            return;
 
                         // Receiving hours are read for the weekday of the vehicle's planned
                         // departure, the same date for every stop.

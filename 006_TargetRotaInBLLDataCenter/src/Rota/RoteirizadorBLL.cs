@@ -71,10 +71,13 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 }
                 else
                 {
-                    // Totals are calculated only for an answer already marked Ok; any other answer
-                    // is stored as received.
+                    resposta.ID_REQUISICAO_ROTA = requisicao.ID;
+                    resposta.ROWID_REQUISICAO_ROTA = requisicao.ROWID_REQUISICAO_ROTA;
+                    // Items are matched to the stops and totals calculated only for an answer
+                    // already marked Ok; any other answer is stored as received.
                     if (resposta.SITUACAO == Situacao_Resposta.Sucesso)
                     {
+                        MapearItensResposta(requisicao, resposta);
                         _respostaBLL.CalcularTotaisRota(resposta, requisicao);
                     }
                 }

@@ -41,13 +41,11 @@ namespace Target.RotaIn.BLL.DataCenter.TipoCaminho
             //Caso não exista o tipo de caminho, iremos criar com a informação não informada e consumindo novamente o banco:
             if (tipoCaminhoTO == null)
             {
-                // A code shorter than 10 characters is stored as "P-P" and a longer one is cut to
-                // its first 10, e.g. "ABCDEFGHIJKL" becomes "ABCDEFGHIJ". A null code that matches
-                // no row throws at codigo.Length.
+                // The code is stored as given, so the next lookup of the same code finds it.
                 tipoCaminhoTO = new TipoCaminhoTO();
 
                 //Criar tipo de caminho no banco de dados
-                tipoCaminhoTO.CODIGO = codigo.Length < 10 ?  "P-P" : codigo.Substring(0, 10);
+                tipoCaminhoTO.CODIGO = codigo;
                 tipoCaminhoTO.DESCRICAO = "Descricão do caminho não informada";
                 tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.NOVO;
                 this.Novo();

@@ -36,6 +36,7 @@ namespace Target.RotaIn.DAL.DataCenter.Endereco
                 {
                     sql.Append(" And a.RowVersion > CONVERT(BINARY(8), @UltimoRowVersion, 1)");
                 }
+                sql.Append(" Order By a.RowVersion");
 
                 // Null becomes an empty string because SqlParameter will not take a null value.
                 // The parameter is unused when there is no marker.

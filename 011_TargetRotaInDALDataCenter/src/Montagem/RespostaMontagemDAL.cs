@@ -38,7 +38,7 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
                                          And a.TipoRespostaID = {0} ", (int)tipo);
 
 
-                // With no marker, the RowVersion filter is dropped and any matching row can be
+                // With no marker, the RowVersion filter is dropped and the oldest matching row is
                 // picked.
                 if (!String.IsNullOrEmpty(ultimo_row_version))
                 {
@@ -46,6 +46,7 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
                     // for style 1 to convert it.
                     sql.Append("And a.RowVersion > CONVERT(BINARY(8), @UltimoRowVersion, 1) ");
                 }
+                sql.Append("Order By a.RowVersion ");
 
                 // The parameter is always sent even when unused, and null becomes an empty string
                 // because SqlParameter will not take a null value.

@@ -1,6 +1,7 @@
 using System.Linq.Expressions;
 using LinqKit;
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -29,13 +30,14 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
             {
                 StringBuilder sql = new StringBuilder();
 
-                // Only request types 1 and 2 are considered; "top 1" has no order by, so which row
-                // comes back among several newer ones is not fixed.
+                // Only request types 1 and 2 are considered, and of them the one asked for. The
+                // oldest newer row comes back first.
                 sql.AppendFormat(@"  Select top 1  a.RowIdRespostaRota
 		                                From   TGTROTA_RespostaRota a
 		                                Inner  join TGTROTA_RequisicaoRota b
 		                                On     a.RequisicaoRotaID = b.RequisicaoRotaID
-										Where b.TipoRequisicaoID in (1,2) ");
+										Where b.TipoRequisicaoID in (1,2)
+										And   b.TipoRequisicaoID = @TipoRequisicao ");
 
                 if (!string.IsNullOrEmpty(ultimo_row_version))
                 {
@@ -46,11 +48,12 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
                         throw new ArgumentException("Row version inválido.", "ultimo_row_version");
 
                     // An empty or null row version skips this filter, so the first call of a sync
-                    // starts from any row.
+                    // starts from the oldest row.
                     sql.AppendFormat(" And  a.RowVersion > {0} ", ultimo_row_version);
                 }
+                sql.Append(" Order By a.RowVersion ");
 
-                Guid? row_id_resposta = base.ExecutarScalar<Guid?>(sql.ToString());
+                Guid? row_id_resposta = base.ExecutarScalar<Guid?>(sql.ToString(), new SqlParameter("@TipoRequisicao", tipo_requisicao));
 
                 if (row_id_resposta.HasValue)
                 {

@@ -18,7 +18,7 @@ namespace Target.RotaIn.Model.Retaguarda.HorarioRecebimento
 		public Int32 CODIGO_CLIENTE { get; set; }
 
 
-		[DatabaseGenerated(DatabaseGeneratedOption.None), Column("seq_receb", Order = 2)]
+		[Key, DatabaseGenerated(DatabaseGeneratedOption.None), Column("seq_receb", Order = 2)]
 		public Int16 SEQ_RECEBIMENTO { get; set; }
 
 
