@@ -64,7 +64,7 @@ namespace Target.RotaIn.Tests
 
                 // Uma resposta alterada depois passa para o fim da fila: a mais antiga pendente vem primeiro.
                 using (var dc = db.DataCenter("DIST_A"))
-                    dc.Database.ExecuteSqlCommand("UPDATE TGTROTA_RespostaRota SET Mensagem = 'REVISTA' WHERE RespostaRotaID = " + primeira.ID);
+                    dc.Database.ExecuteSqlCommand("UPDATE TGTROTA_RespostaRota SET Mensagem = 'REVISTA' WHERE RespostaRotaID = @p0", primeira.ID);
                 Assert.Equal(segunda.ID, dal.ObterRespostaPendenteSinc(null, 1).ID);
             }
         }

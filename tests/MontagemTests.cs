@@ -173,7 +173,7 @@ namespace Target.RotaIn.Tests
                 Assert.Null(bll.ObterRespostaPendenteSinc(marcador, Tipo_Resposta.Simular_Roteiro));
                 Assert.Null(bll.ObterRespostaPendenteSinc(null, Tipo_Resposta.Pre_Roteiro));
 
-                // Aprovadas na ordem inversa da gravação: vem antes a aprovada antes, e a outra fica para a próxima.
+                // Aprovadas na ordem inversa da gravação: vem primeiro a que foi aprovada primeiro.
                 RespostaMontagemTO quarta = GravarResposta(rowid, Tipo_Resposta.Simular_Roteiro, false);
                 bll.AprovarRespostaMontagem(quarta.ID);
                 bll.AprovarRespostaMontagem(segunda.ID);
