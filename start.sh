@@ -21,7 +21,7 @@ rm -rf "$site/bin"; mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 cp $ws/Web.config $ws/Global.asax $ws/*.svc "$site/"
 cp -r $ws/bin/Debug/. "$site/bin/"
 if [ -d stubs/SqlServer/bin/Debug ]; then cp -r stubs/SqlServer/bin/Debug/. "$site/bin/"; fi
-cp 008_TargetRotaInConfiguracaoDataCent/Target.RotaIn.Configuracao.DataCenter.dll.config "$site/bin/"
+cp Target.RotaIn.Configuracao.DataCenter/Target.RotaIn.Configuracao.DataCenter.dll.config "$site/bin/"
 
 cat > "$run/nginx.conf" <<EOF
 daemon off;
