@@ -3,7 +3,7 @@
 # site laid out in run/site, with the MapLink stand-in on 127.0.0.1:8091. Ctrl-C (or SIGTERM) stops them.
 set -eo pipefail
 cd "$(dirname "$0")"
-run=$PWD/run site=$PWD/run/site ws=022_TargetRotaInWebService
+run=$PWD/run site=$PWD/run/site ws=Target.RotaIn.WebService
 export MONO_IOMAP=all LANG=pt_BR.UTF-8
 
 need=""

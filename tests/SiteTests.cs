@@ -18,7 +18,7 @@ namespace Target.RotaIn.Tests
             DirectoryInfo raiz = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(raiz.FullName, "TargetRotaIn.sln")))
                 raiz = raiz.Parent;
-            string site = Path.Combine(raiz.FullName, "022_TargetRotaInWebService");
+            string site = Path.Combine(raiz.FullName, "Target.RotaIn.WebService");
             Assembly assembly = typeof(RegiaoWS).Assembly;
             Assert.Equal("Target.RotaIn.WebService", assembly.GetName().Name);
 
