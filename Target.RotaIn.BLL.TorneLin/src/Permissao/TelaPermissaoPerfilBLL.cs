@@ -40,15 +40,15 @@ namespace Target.RotaIn.BLL.TorneLin.Permissao
 	        where p.IDPerfil = {0}
 	        and	 tp.IDTela = {1}", id_perfil, id_tela);
             // Disposing the reader closes its connection too.
-            using (var Command = SqlServerHelper.executeReader(Query))
+            using (var Reader = SqlServerHelper.executeReader(Query))
             {
                 // A null description becomes an empty string, so DESCRICAO is never null.
-                while (Command.Read())
+                while (Reader.Read())
                 {
                     retorno.Add(new PermissaoTO
                     {
-                        ID = Convert.ToInt32(Command["IDPermissao"]),
-                        DESCRICAO = Convert.ToString(Command["PermissaoDesc"] != DBNull.Value ? Command["PermissaoDesc"] : "")
+                        ID = Convert.ToInt32(Reader["IDPermissao"]),
+                        DESCRICAO = Convert.ToString(Reader["PermissaoDesc"] != DBNull.Value ? Reader["PermissaoDesc"] : "")
                     });
                 }
             }
