@@ -47,9 +47,7 @@ namespace Target.RotaIn.Configuracao.Retaguarda
 
                 if (!File.Exists(path_Config_App)) return null;
 
-                Configuration configuration = ConfigurationManager.OpenExeConfiguration(path_Config_App);
-
-                return configuration;
+                return ConfigurationManager.OpenExeConfiguration(path_Config_App);
             }
             catch (Exception exception)
             {
