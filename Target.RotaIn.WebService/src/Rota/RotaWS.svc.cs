@@ -24,16 +24,16 @@ namespace Target.RotaIn.WebService.Rota
                 request.VALIDAR_HOSTNAME = true;
                 Login.LoginHelper.LoginWebService(request);
                 var bll = new RequisicaoRotaBLL();
-                RequisicaoRotaTO requisicaoDTO = RequisicaoRotaMap.Converter(request.REQUISICAO_ROTA);
-                requisicaoDTO.TIPO_REQUISICAO = Tipo_Requisicao.RoteiroPadrao;
-                bll.ReceberRequisicaoRota(requisicaoDTO);
+                RequisicaoRotaTO requisicaoRotaTO = RequisicaoRotaMap.Converter(request.REQUISICAO_ROTA);
+                requisicaoRotaTO.TIPO_REQUISICAO = Tipo_Requisicao.RoteiroPadrao;
+                bll.ReceberRequisicaoRota(requisicaoRotaTO);
 
-                if (string.IsNullOrEmpty(requisicaoDTO.URL))
+                if (string.IsNullOrEmpty(requisicaoRotaTO.URL))
                     throw new Exception("Não foi possivel gerar URL da requisição.");
 
                 response.RESULTADO = true;
                 response.MENSAGEM = "Requisição de Rota Recebida com Sucesso";
-                response.URL = requisicaoDTO.URL;
+                response.URL = requisicaoRotaTO.URL;
             }
             catch (Exception ex)
             {
