@@ -39,7 +39,7 @@ namespace Target.RotaIn.Model.DataCenter.Montagem
         {
             // Throws if SITUACAO_DESCRICAO is null or not a member name; comparison ignores case.
             get { return (Situacao_Resposta)Enum.Parse(typeof(Situacao_Resposta), SITUACAO_DESCRICAO, true); }
-            set { SITUACAO_DESCRICAO = value.ToString().ToUpper().ToUpper(); }
+            set { SITUACAO_DESCRICAO = value.ToString().ToUpper(); }
         }
 
         [Column("TipoRespostaID")]
