@@ -41,7 +41,7 @@ namespace Target.RotaIn.Model.Retaguarda.Montagem
 			// unknown value throws instead of yielding a default.
 			get { return (Situacao_Resposta)Enum.Parse(typeof(Situacao_Resposta), this.SITUACAO_DESCRICAO, true); }
 			// Names are stored upper-cased, and the case-insensitive getter reads them back.
-			set { this.SITUACAO_DESCRICAO = value.ToString().ToUpper().ToUpper(); }
+			set { this.SITUACAO_DESCRICAO = value.ToString().ToUpper(); }
 		}
 
 
