@@ -53,7 +53,7 @@ namespace Target.RotaIn.Model.Retaguarda.Montagem
 		{
 			// A zero ID, as on a new unsaved instance, reads as the value 2 rather than an
 			// undefined member.
-			get { return (Tipo_Resposta)(this.ID_TIPO_RESPOSTA == 0 ? 2 : this.ID_TIPO_RESPOSTA); }
+			get { return (Tipo_Resposta)(this.ID_TIPO_RESPOSTA == 0 ? (int)Tipo_Resposta.Pre_Roteiro : this.ID_TIPO_RESPOSTA); }
 			set { this.ID_TIPO_RESPOSTA = (Int32)value; }
 		}
 
