@@ -193,12 +193,12 @@ using System.ComponentModel.DataAnnotations.Schema;
             set { this.FONTE_COORDENADAS_DESCRICAO = value.ToString().ToUpper(); }
         }
 
-        private string agenteoCoordenadaDescricao;
+        private string agenteCoordenadaDescricao;
         [Column("AgenteCoordenada")]
         public string AGENTE_COORDENADAS_DESCRICAO
         {
-            get { return this.agenteoCoordenadaDescricao; }
-            set { this.agenteoCoordenadaDescricao = value; }
+            get { return this.agenteCoordenadaDescricao; }
+            set { this.agenteCoordenadaDescricao = value; }
         }
 
         /// <summary>
