@@ -110,8 +110,7 @@ namespace ZalvoNix.DAL
         {
             // Takes the last dot-separated segment of the full type name, e.g.
             // "A.B.TGTROTA_PracaPedagio" gives "TGTROTA_PracaPedagio".
-            string nomeEntidade = objeto.GetType().ToString().Split('.')[objeto.GetType().ToString().Split('.').Count() - 1];
-            return nomeEntidade;
+            return objeto.GetType().ToString().Split('.')[objeto.GetType().ToString().Split('.').Count() - 1];
         }
 
         #endregion // métodos internos
