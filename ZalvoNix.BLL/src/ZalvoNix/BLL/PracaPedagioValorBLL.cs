@@ -45,9 +45,9 @@ pracaoPedagioValor.Valor = itemPracaoPedagioValor.Valor;
  }
 	
             }
-            catch (Exception therException)
+            catch (Exception ex)
             {
-                throw therException;
+                throw ex;
             }
 
             return true;

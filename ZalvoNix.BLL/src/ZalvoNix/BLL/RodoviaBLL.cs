@@ -51,9 +51,9 @@ namespace ZalvoNix.BLL
                         PracaPedagioBLL.Salva_Cascata(itemRodovia.PracaPedagio, rodoviaResult);    
                 }
             }
-            catch (Exception therException)
+            catch (Exception ex)
             {
-                throw therException;
+                throw ex;
             }
 
             return true;
