@@ -16,7 +16,7 @@ namespace ZalvoNix.BLL
  foreach (var itemPracaoPedagioValor in pracaPedagioValor)
                 {
                     var pracaoPedagioValor = new DAL.TelvoTix.TGTROTA_PracaPedagioValor();
-pracaoPedagioValor.IdPracaPedagio = (int) idPracaPedagio;
+pracaoPedagioValor.IdPracaPedagio = idPracaPedagio;
 pracaoPedagioValor.IdTipoVeiculo = itemPracaoPedagioValor.IdTipoVeiculo;
 pracaoPedagioValor.Valor = itemPracaoPedagioValor.Valor;
 

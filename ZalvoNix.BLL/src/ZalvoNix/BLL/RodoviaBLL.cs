@@ -40,7 +40,7 @@ namespace ZalvoNix.BLL
                         BaseBLL<DAL.TelvoTix.TGTROTA_Rodovia>.Inserir(rodoviaResult);
                           // Inserting does not set the id here, so the row is read back by name
                           // and concession. Indexing [0] throws if no row is found.
-                          rodoviaResult.IdRodovia =(int) (BaseBLL<DAL.TelvoTix.TGTROTA_Rodovia>.Selecionar
+                          rodoviaResult.IdRodovia = (BaseBLL<DAL.TelvoTix.TGTROTA_Rodovia>.Selecionar
                             (c => c.Rodovia == rodoviaResult.Rodovia && c.IdConcessionaria == idConcessionaria)).ToList()[0].IdRodovia;
                     }
 
