@@ -21,22 +21,22 @@ namespace Target.PainelLogistica.BLL
         {
 
             // myobj must not be null, or GetType throws.
-            var objectMembers = myobj.GetType();
+            var sourceType = myobj.GetType();
             var targetType = typeof(T);
 
             // T needs a public parameterless constructor, or CreateInstance throws.
             object target = Activator.CreateInstance(targetType, false);
 
-            var matchingProperties = from source in objectMembers.GetMembers().ToList()
-                                     where source.MemberType == MemberTypes.Property
-                                     select source;
-            var result = from source in targetType.GetMembers().ToList()
-                         where source.MemberType == MemberTypes.Property
-                         select source;
+            var sourceProperties = from source in sourceType.GetMembers().ToList()
+                                   where source.MemberType == MemberTypes.Property
+                                   select source;
+            var targetProperties = from source in targetType.GetMembers().ToList()
+                                   where source.MemberType == MemberTypes.Property
+                                   select source;
 
             // Properties are paired by name only; their types are not compared. A type mismatch
             // surfaces as an exception from SetValue.
-            List<MemberInfo> members = result.Where(memberInfo => matchingProperties.Select(c => c.Name)
+            List<MemberInfo> members = targetProperties.Where(memberInfo => sourceProperties.Select(c => c.Name)
                     .ToList().Contains(memberInfo.Name)).ToList();
 
             foreach (var memberInfo in members)
