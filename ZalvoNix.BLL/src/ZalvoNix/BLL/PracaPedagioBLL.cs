@@ -127,12 +127,12 @@ namespace ZalvoNix.BLL
                         {
                             foreach (var p in pedagio)
                             {
-                                TGTROTA_Rodovia rodoviaLista = BaseBLL<TGTROTA_Rodovia>.Selecionar(r => r.IdRodovia == p.IdRodovia).FirstOrDefault();
+                                TGTROTA_Rodovia rodoviaPedagio = BaseBLL<TGTROTA_Rodovia>.Selecionar(r => r.IdRodovia == p.IdRodovia).FirstOrDefault();
 
                                 // A candidate is reused only when its highway has the same Rodovia
                                 // name as the target, so plazas of a different highway record with
                                 // that name are moved onto this IdRodovia by the update.
-                                if (rodoviaLista != null && rodoviaLista.Rodovia == rodovia.Rodovia)
+                                if (rodoviaPedagio != null && rodoviaPedagio.Rodovia == rodovia.Rodovia)
                                 {
                                     pracaPedagioUpdate.IdPracaPedagio = p.IdPracaPedagio;
                                     if (itemPracaPedagio.Latitude1 == 0 && p.Latitude1 != 0)
