@@ -16,17 +16,17 @@ namespace ZalvoNix.BLL
 
             // The type with id -1 is left out. ToList reads all rows before mapping them to
             // models.
-            foreach (var p in (BaseBLL<DAL.TelvoTix.TGTROTA_TipoVeiculo>
+            foreach (var itemTipoVeiculo in (BaseBLL<DAL.TelvoTix.TGTROTA_TipoVeiculo>
                 .Selecionar(tv => tv.IdTipoVeiculo != -1)).ToList())
             {
-                var it = new TipoVeiculoModel
+                var tipoVeiculo = new TipoVeiculoModel
                 {
-                     Descricao = p.Descricao,
-                      IdTipoVeiculo = p.IdTipoVeiculo,
-                       QuantidadeEixo = p.QuantidadeEixo
+                     Descricao = itemTipoVeiculo.Descricao,
+                      IdTipoVeiculo = itemTipoVeiculo.IdTipoVeiculo,
+                       QuantidadeEixo = itemTipoVeiculo.QuantidadeEixo
                 };
 
-                list.Add(it);
+                list.Add(tipoVeiculo);
             }
 
             return list;
