@@ -365,11 +365,11 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                     respostaRota.PERCURSOS = percursos;
                 }
             }
-            catch (Exception PercursoRotaException)
+            catch (Exception ex)
             {
-                LogHelper.ErroLog(PercursoRotaException);
+                LogHelper.ErroLog(ex);
                 // "throw ex" resets the stack trace. The logged entry keeps the original one.
-                throw PercursoRotaException;
+                throw ex;
             }
         }
 
@@ -484,10 +484,10 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
 
                 respostaRota.ITENS_RESPOSTA = itens.OrderBy(x => x.ORDEM).ToList();
             }
-            catch (Exception itensExcpetion)
+            catch (Exception ex)
             {
-                LogHelper.ErroLog(itensExcpetion);
-                throw itensExcpetion;;
+                LogHelper.ErroLog(ex);
+                throw ex;
             }
         }
         
