@@ -137,7 +137,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                         dynamic result2 = jss.DeserializeObject(result);
 
                         var idict = (Dictionary<string, object>)result2;
-                        RespostaRota = ConverterRouteInfoRespostaRota((Dictionary<string, object>)result2, requisicao);
+                        RespostaRota = ConverterRouteInfoRespostaRota(idict, requisicao);
                     }
                 }
             }
@@ -326,7 +326,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                     var percurso = new PercursoRotaTO();
                     var attributes = (Dictionary<string, object>)((Dictionary<string, object>)feature)["attributes"];
 
-                    ((BaseTO)percurso).STATUS_ENTIDADE = StatusModel.Novo;
+                    percurso.STATUS_ENTIDADE = StatusModel.Novo;
                     percurso.SEQUENCIA = sequencia;
                     percurso.COMANDO = attributes["maneuverType"].ToString();
 
@@ -856,7 +856,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             // Example: 25 cities plus the inserted origin give max = 3 batches per side. The count
             // is taken before the insert, so when the original count is a multiple of 10 the last
             // city falls outside every batch.
-            int max = Convert.ToInt32(cidades.Count / 10) + 1;
+            int max = cidades.Count / 10 + 1;
             string strCarro = "";
             string strCheg = "";
 
