@@ -124,12 +124,12 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 var url = "http://route.arcgis.com/arcgis/rest/services/World/Route/NAServer/Route_World/solve?";
                 // The stops JSON and the option string are concatenated without URL encoding.
                 // WebClient escapes the URI when the request is sent.
-                var requeste2 = url + "token=\"" + token + "\"" + "&stops=" + stops + opcoesRota;
+                var urlRequisicao = url + "token=\"" + token + "\"" + "&stops=" + stops + opcoesRota;
 
                 using (WebClient client = new WebClient())
                 {
                     client.Encoding = Encoding.UTF8;
-                    var result = client.DownloadString(requeste2);
+                    var result = client.DownloadString(urlRequisicao);
 
                     if (result != null)
                     {
@@ -648,7 +648,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 horas--;
             }
             int minutos = Convert.ToInt16(60 * ((t) - horas));
-            string dl = "AM";
+            string periodo = "AM";
 
             //evitar si mesmo de chegar a 24, pois será considerado dia seguinte 00:00
             if (ehFim)
@@ -668,10 +668,10 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             if (horas > 11)
             {
                 horas = horas - 12;
-                dl = "PM";
+                periodo = "PM";
             }
 
-            return (horas >= 10 ? horas.ToString() : "0" + horas) + ":" + (minutos >= 10 ? minutos.ToString() : "0" + minutos) + " " + dl;
+            return (horas >= 10 ? horas.ToString() : "0" + horas) + ":" + (minutos >= 10 ? minutos.ToString() : "0" + minutos) + " " + periodo;
         }
 
         //De-Para número do endereco da lista de city (enderecos) e o numero de stops ordenados com seus windows times referentes
@@ -804,7 +804,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             List<Dictionary<string, object>> ordenados = new List<Dictionary<string, object>>();
 
             Dictionary<string, object> atual = null;
-            List<int> ret = new List<int>();
+            List<int> visitados = new List<int>();
 
             do
             {
@@ -812,7 +812,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 if (ordenados.Count == 0)
                 {
                     atual = cidades[0];
-                    ret.Add(0);
+                    visitados.Add(0);
                 }
                 else
                 {
@@ -825,10 +825,10 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
 
                 for (int i = 0; i < ((List<Dictionary<string, object>>)atual["distancias"]).Count; i++)
                 {
-                    // ret holds list positions already visited, with position 0 as the start. The
+                    // visitados holds list positions already visited, with position 0 as the start. The
                     // distance at position i is compared with position i only because the batches
                     // append destinations in list order.
-                    if (ret.Exists(obj => obj == i))
+                    if (visitados.Exists(obj => obj == i))
                     {
                         continue;
                     }
@@ -841,7 +841,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                     }
                 }
 
-                ret.Add(nextPos);
+                visitados.Add(nextPos);
                 ordenados.Add(cidades[nextPos]);
             } while (ordenados.Count + 1 < cidades.Count);
 
@@ -851,13 +851,13 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
         //Ordena a lista de cidades pela distancia a partir do endereco de origem
         private List<Dictionary<string, object>> OrdenaCidadesPorDistanciaGoogle(List<Dictionary<string, object>> cidades, double[] coordenadas)
         {
-            int carro = 0;
+            int partida = 0;
             int cheg = 0;
             // Example: 25 cities plus the inserted origin give max = 3 batches per side. The count
             // is taken before the insert, so when the original count is a multiple of 10 the last
             // city falls outside every batch.
             int max = cidades.Count / 10 + 1;
-            string strCarro = "";
+            string strPartida = "";
             string strCheg = "";
 
             // The origin is given the same keys as a city so it can be batched and measured like
@@ -874,17 +874,17 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
             //faz a consulta de todas as cidades
             while (true)
             {
-                strCarro = RecuperaCoordenadas(cidades, carro);
+                strPartida = RecuperaCoordenadas(cidades, partida);
                 strCheg = RecuperaCoordenadas(cidades, cheg);
 
-                AssociaResultado(cidades, AcessaWebServiceGoogle(strCarro, strCheg), carro, cheg);
+                AssociaResultado(cidades, AcessaWebServiceGoogle(strPartida, strCheg), partida, cheg);
 
                 cheg++;
                 if (cheg == max)
                 {
                     cheg = 0;
-                    carro++;
-                    if (carro == max)
+                    partida++;
+                    if (partida == max)
                     {
                         break;
                     }
@@ -985,11 +985,11 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 string mapaURL = @"http://geocode.arcgis.com/arcgis/rest/services/World/GeocodeServer/findAddressCandidates?Address={0}&City={1}&Region={2}&Postal={3}&sourceCountry=BRA&outFields=geometry&forStorage=false&f=pjson";
 
                 var endAr = string.Format("{0} {1}", endereco.LOGRADOURO, endereco.NUMERO);
-                var urlMapaRequest2 = string.Format(mapaURL, WebUtility.UrlEncode(endAr), WebUtility.UrlEncode(endereco.MUNICIPIO), WebUtility.UrlEncode(RetornarEstadoPorCodigo(endereco.ESTADO)), WebUtility.UrlEncode(endereco.CEP));
+                var urlMapaRequest = string.Format(mapaURL, WebUtility.UrlEncode(endAr), WebUtility.UrlEncode(endereco.MUNICIPIO), WebUtility.UrlEncode(RetornarEstadoPorCodigo(endereco.ESTADO)), WebUtility.UrlEncode(endereco.CEP));
 
                 using (WebClient Client = new WebClient())
                 {
-                    var result = Client.DownloadString(urlMapaRequest2);
+                    var result = Client.DownloadString(urlMapaRequest);
 
                     if (result != null)
                     {
