@@ -4,7 +4,7 @@ namespace Target.RotaIn.BLL.DataCenter.WsMapLinkRoute {
     using System.ServiceModel;
     
     // Rest of the generated MapLink route client: the data contracts and the message contracts that
-    // WsMapLinkRoute.cs and WsMaplinkRoute.2.cs do not hold. Members are in MapLink's schema order
+    // RouteStopAndPoint.cs and RouteSoapClient.cs do not hold. Members are in MapLink's schema order
     // (DataContractSerializer reads an element out of order as absent).
     
     [DataContract(Name="RouteOptions", Namespace="http://webservices.maplink2.com.br")]
