@@ -229,12 +229,12 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // Both counts start from the day before the first of the month, so the elapsed and
                 // full-month figures share one start.
                 int quantidadeDiasUteisNoMes =  DateTimeHelper.ObterQuantidadeDiasUteis(primeiroDiaMes.AddDays(-1), ultimoDiaMes);
-                int quantidadeDiasUteisNaoftalmologicos = DateTimeHelper.ObterQuantidadeDiasUteis(primeiroDiaMes.AddDays(-1), DateTime.Now);
+                int quantidadeDiasUteisDecorridos = DateTimeHelper.ObterQuantidadeDiasUteis(primeiroDiaMes.AddDays(-1), DateTime.Now);
 
                 // Average use per working day so far, projected over all working days in the
                 // month. For example, 300 used after 10 of 22 working days gives 30 per day, 660
                 // projected, 66% of a 1000 limit.
-                double FatorConsumoDias = Convert.ToDouble(resumoConsumoMesTO.QUANTIDADE_CONSUMO) / Convert.ToDouble(quantidadeDiasUteisNaoftalmologicos);
+                double FatorConsumoDias = Convert.ToDouble(resumoConsumoMesTO.QUANTIDADE_CONSUMO) / Convert.ToDouble(quantidadeDiasUteisDecorridos);
 
                 double quantidadeProjetada = FatorConsumoDias * quantidadeDiasUteisNoMes;
 
