@@ -80,13 +80,13 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
                 #region Acessando as APIs de Coordenadas
 
                 CoordenadasTO resultadoCoordenada = null;
-                bool retornarCoordenadasNoBackoffice = true;
+                bool habilitarGeocodeGoogle = true;
                 // If the setting is missing or not a valid boolean, TryParse leaves false, so the
                 // first service is skipped. Only a "true" value enables it.
-                bool.TryParse(ConfigHelper.getAppConfig("Habilitar_Geocode_Google"), out retornarCoordenadasNoBackoffice);
+                bool.TryParse(ConfigHelper.getAppConfig("Habilitar_Geocode_Google"), out habilitarGeocodeGoogle);
 
                 //Busca coordenada API Google
-                if (retornarCoordenadasNoBackoffice)
+                if (habilitarGeocodeGoogle)
                 {
                     BaseAPIMapas APIMapasInterface =
                     APIMapasFactory.CreateAPIMapas(TipoAPIMapas.GoogleMaps);

@@ -126,7 +126,7 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
                 }
             }
 
-            List<KeyValuePair<string, string>> lista_x = lista_regiao_cores.ToList();
+            List<KeyValuePair<string, string>> pares_regiao_cor = lista_regiao_cores.ToList();
 
             foreach (var item in requisicaoTO.PONTOS_PARADAS)
             {
@@ -134,7 +134,7 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
                 {
                     // Every non-empty code on a stop was put in the dictionary above, so this
                     // lookup always finds a match.
-                    var founded = lista_x.Find(x => x.Key == item.CODIGO_REGIAO);
+                    var founded = pares_regiao_cor.Find(x => x.Key == item.CODIGO_REGIAO);
                     item.COR_HTML_REGIAO = founded.Value;
                 }
                 else
