@@ -28,7 +28,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
     /// </summary>
     public class ControleConsumoBLL : Target.RotaIn.BLL.Base.BaseBLL<Target.RotaIn.Model.DataCenter.ControleConsumo.ControleConsumoTO>
     {
-        public ControleConsumoBLL() : base((IBaseDAL<ControleConsumoTO>)new ControleConsumoDAL())
+        public ControleConsumoBLL() : base(new ControleConsumoDAL())
         {
         }
 

@@ -19,7 +19,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleSessao
     public class ControleSessaoBLL : Target.RotaIn.BLL.Base.BaseBLL<Target.RotaIn.Model.DataCenter.ControleSessao.ControleSessaoTO>
     {
         public ControleSessaoBLL()
-            : base((IBaseDAL<ControleSessaoTO>)new ControleSessaoDAL())
+            : base(new ControleSessaoDAL())
         {
         }
 

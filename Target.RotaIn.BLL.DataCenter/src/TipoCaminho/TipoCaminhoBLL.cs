@@ -21,7 +21,7 @@ namespace Target.RotaIn.BLL.DataCenter.TipoCaminho
         private List<TipoCaminhoTO> tipos_caminhos_db;
 
         public TipoCaminhoBLL()
-            : base((IBaseDAL<TipoCaminhoTO>)new TipoCaminhoDAL())
+            : base(new TipoCaminhoDAL())
         {
         }
 
