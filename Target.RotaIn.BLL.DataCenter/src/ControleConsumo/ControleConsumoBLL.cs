@@ -349,15 +349,15 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // NUMERO_ROTEIRO.
                 if (x.ID_TIPO_REQUISICAO_ROTA != null)
                 {
-                    if (x.ID_TIPO_REQUISICAO_ROTA == 2 && x.ID_TIPO_REQUISICAO_ROTA != null)
+                    if (x.ID_TIPO_REQUISICAO_ROTA == (int)Tipo_Requisicao.PreRoteiro && x.ID_TIPO_REQUISICAO_ROTA != null)
                     {
                         x.TIPO_REQUISICAO_DESCRICAO = "PRÉ-ROTEIRO";
                     }
-                    else if (x.ID_TIPO_REQUISICAO_ROTA == 1 && x.ID_TIPO_REQUISICAO_ROTA != null)
+                    else if (x.ID_TIPO_REQUISICAO_ROTA == (int)Tipo_Requisicao.RoteiroPadrao && x.ID_TIPO_REQUISICAO_ROTA != null)
                     {
                         x.TIPO_REQUISICAO_DESCRICAO = "ROTEIRO";
                     }
-                    else if (x.ID_TIPO_REQUISICAO_ROTA == 3 && x.ID_TIPO_REQUISICAO_ROTA != null)
+                    else if (x.ID_TIPO_REQUISICAO_ROTA == (int)Tipo_Requisicao.SimularRoteiro && x.ID_TIPO_REQUISICAO_ROTA != null)
                     {
                         x.TIPO_REQUISICAO_DESCRICAO = "SIMULAR";
                     }
