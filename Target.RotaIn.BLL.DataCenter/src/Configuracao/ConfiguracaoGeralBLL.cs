@@ -23,8 +23,7 @@ namespace Target.RotaIn.BLL.DataCenter.Configuracao
             try
             {
                 ConfiguracaoGeralDAL cfgBD = new ConfiguracaoGeralDAL();
-                ConfiguracaoGeralTO to = cfgBD.ObterUnicoPeloExemplo(new ConfiguracaoGeralTO { NOME = nome });
-                return to;
+                return cfgBD.ObterUnicoPeloExemplo(new ConfiguracaoGeralTO { NOME = nome });
             }
             catch (Exception ex)
             {

@@ -68,13 +68,9 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
 
             try
             {
-                string url = string.Empty;
-
                 // Requires the company to be loaded. A missing company or a missing match for the
                 // code throws here.
-                url = URLHelper.GerarUrlEndereco(requisicao.EMPRESA.CNPJ, requisicao.ROWID_REQUISICAO_COORDENADA, requisicao.USUARIO);
-
-                requisicao.URL = url;
+                requisicao.URL = URLHelper.GerarUrlEndereco(requisicao.EMPRESA.CNPJ, requisicao.ROWID_REQUISICAO_COORDENADA, requisicao.USUARIO);
             }
 
             catch (Exception ex)

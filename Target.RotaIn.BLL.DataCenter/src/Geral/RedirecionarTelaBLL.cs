@@ -76,11 +76,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
         /// <returns></returns>
         private RedirecionarTelaTO VisualizarRotaSemResposta(RequisicaoRotaTO requisicao)
         {
-            RedirecionarTelaTO resultAcao = new RedirecionarTelaTO();
-
-            resultAcao = ValidarRequisicaoRota(requisicao);
-
-            return resultAcao;
+            return ValidarRequisicaoRota(requisicao);
         }
 
         /// <summary>
@@ -241,11 +237,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
 
         private RedirecionarTelaTO VisualizarMontagemSemResposta(Model.DataCenter.Montagem.RequisicaoMontagemTO requisicao)
         {
-            RedirecionarTelaTO resultAcao = new RedirecionarTelaTO();
-
-            resultAcao = ValidarRequisicaoMontagem(requisicao);
-
-            return resultAcao;
+            return ValidarRequisicaoMontagem(requisicao);
         }
 
         private RedirecionarTelaTO ValidarRequisicaoMontagem(Model.DataCenter.Montagem.RequisicaoMontagemTO requisicao)

@@ -29,15 +29,13 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
                 // define o parametro auxiliar
                 string tgt_aux = EncrypterHelper.Cifrar(url_param,EncrypterHelper.chave);
 
-                string url = "/token.ashx" +
+                return "/token.ashx" +
                     "?usr=" + HttpUtility.UrlEncode(tgt_usr) +
                     "&pwd=" + HttpUtility.UrlEncode(tgt_pwd) +
                     "&dist=" + HttpUtility.UrlEncode(tgt_dist) +
                     "&id=" + HttpUtility.UrlEncode(id_tela) +
                     "&idp=" + HttpUtility.UrlEncode(tgt_idp) +
                     "&aux=" + HttpUtility.UrlEncode(tgt_aux);
-
-                return url;
 
             }
             catch (Exception ex)

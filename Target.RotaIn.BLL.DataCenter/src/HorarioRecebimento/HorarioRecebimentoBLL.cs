@@ -92,8 +92,7 @@ namespace Target.RotaIn.BLL.DataCenter.HorarioRecebimento
                 //pega os pontos de paradas desta resposta separado por ponto
                 List<int> id_pontos_paradas = respotaMontagem.ITENS_RESPOSTA.Select(x => x.ID_PONTO_PARADA).ToList();
 
-                List<ClienteHorarioRecebimentoTO> lista = (IBaseDA as HorarioRecebimentoDAL).ObterHorarioNaoRecebeCliente(id_pontos_paradas, dia_semana);
-                return lista;
+                return (IBaseDA as HorarioRecebimentoDAL).ObterHorarioNaoRecebeCliente(id_pontos_paradas, dia_semana);
             }
             catch (Exception ex)
             {
@@ -124,13 +123,11 @@ namespace Target.RotaIn.BLL.DataCenter.HorarioRecebimento
                 string dia_semana = DateTimeHelper.ObterDiaSemanaPelaData(prev_saida_veiculo.Value, true).ToUpper();
 
                 //pesquisa na tabela HORARIO_RECEBIMENTO dos horario do cliente no dia da semana
-                List<HorarioRecebimentoTO> lista = ObterPeloExemplo(new HorarioRecebimentoTO()
+                return ObterPeloExemplo(new HorarioRecebimentoTO()
                 {
                     CODIGO_CLIENTE = codigo_cliente,
                     DIA_SEMANA = dia_semana
                 });
-
-                return lista;
             }
             catch (Exception ex)
             {

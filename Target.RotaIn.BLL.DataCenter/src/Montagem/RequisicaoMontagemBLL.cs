@@ -239,7 +239,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
         {
             try
             {
-                RequisicaoMontagemTO montagem = IBaseDA.ObterUnicoPeloExemplo(new RequisicaoMontagemTO()
+                return IBaseDA.ObterUnicoPeloExemplo(new RequisicaoMontagemTO()
                                                                             { ROWID_REQUISICAO_MONTAGEM = rowId }, 
                                                                                 new string[] 
                                                                                 { 
@@ -250,7 +250,6 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                                                                                     "ENDERECO_ORIGEM",
                                                                                     "ENDERECO_DESTINO"
                                                                                 });
-                return montagem;
             }
             catch (Exception ex)
             {

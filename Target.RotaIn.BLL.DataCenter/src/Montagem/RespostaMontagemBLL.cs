@@ -180,9 +180,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
             CalcularTotais(respostaTO);
 
             ValidarMontagemBLL valBLL = new ValidarMontagemBLL();
-            List<ValidacaoBaseTO> erros = valBLL.ValidarRespostaMontagem(respostaTO, requisicaoTO);
-
-            return erros;
+            return valBLL.ValidarRespostaMontagem(respostaTO, requisicaoTO);
         }
 
         /// <summary>

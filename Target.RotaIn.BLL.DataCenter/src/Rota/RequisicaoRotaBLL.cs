@@ -420,9 +420,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
         {
             try
             {
-                Int32 id_requisicao = (IBaseDA as RequisicaoRotaDAL).ObterIDRequisicaoPeloRowIdRespostaMontagem(rowid_resposta_montagem);
-
-                return id_requisicao;
+                return (IBaseDA as RequisicaoRotaDAL).ObterIDRequisicaoPeloRowIdRespostaMontagem(rowid_resposta_montagem);
             }
             catch (Exception ex)
             {
