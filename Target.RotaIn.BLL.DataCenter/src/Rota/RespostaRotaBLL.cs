@@ -102,7 +102,6 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
         private void CalcularCustoPorPontoParada(RespostaRotaTO resposta, RequisicaoRotaTO requisicao)
         {
             int totalPontoParada = resposta.ITENS_RESPOSTA.Count;
-            decimal distanciaTotal = resposta.ITENS_RESPOSTA.Sum(x => x.DISTANCIA) * requisicao.CUSTO_KM;
             List<decimal> distanciasPercorrida = new List<decimal>();
 
             for (int i = 0; i < totalPontoParada; i++)
@@ -183,7 +182,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 decimal calculoPorKm = distanciaTotal == 0 ? 0 : (distancia / distanciaTotal);
 
                 double tempoTotal = resposta.TEMPO_TOTAL_TIME.TotalMinutes;
-                decimal calculoPorTempo = Convert.ToDecimal(calculoPorKm) * Convert.ToDecimal(tempoTotal); //Em descimal minutos
+                decimal calculoPorTempo = calculoPorKm * Convert.ToDecimal(tempoTotal); //Em descimal minutos
                 decimal tempoPonto = (calculoPorTempo * 60); //Em decimal segundos
                 // Minutes times 60 gives seconds; Convert.ToInt32 rounds to the nearest whole
                 // second, and a value beyond int range throws OverflowException.
