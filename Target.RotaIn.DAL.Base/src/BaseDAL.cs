@@ -385,14 +385,14 @@ namespace Target.RotaIn.DAL.Base
       }
     }
 
-    public List<Type> ExecutarSelectSQL<Type>(string sql, params object[] parameters)
+    public List<Tipo> ExecutarSelectSQL<Tipo>(string sql, params object[] parameters)
     {
       try
       {
         using (BaseContext context = DBContextFactory.CreateContext(this.TIPO_CONTEXTO))
         {
           // SqlQuery runs lazily, so ToList must run before the context is disposed.
-          return context.Database.SqlQuery<Type>(sql, parameters).ToList();
+          return context.Database.SqlQuery<Tipo>(sql, parameters).ToList();
         }
       }
       catch (Exception ex)
