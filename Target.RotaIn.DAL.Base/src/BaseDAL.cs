@@ -427,8 +427,7 @@ namespace Target.RotaIn.DAL.Base
         using (BaseContext context = DBContextFactory.CreateContext(this.TIPO_CONTEXTO))
         {
           // Returns the number of rows affected.
-          int linhas = context.Database.ExecuteSqlCommand(command, parameters);
-          return linhas;
+          return context.Database.ExecuteSqlCommand(command, parameters);
         }
       }
       catch (Exception ex)
