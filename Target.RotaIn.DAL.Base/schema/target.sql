@@ -1,4 +1,4 @@
--- SQLite schema of the central TARGET database, written from the TargetContext sets (019 models'
+-- SQLite schema of the central TARGET database, written from the TargetContext sets (Target.RotaIn.Model.TorneLin models'
 -- [Table]/[Column]/[Key]/[ForeignKey] attributes). Served by the SQL Server stand-in
 -- (stubs/SqlServer), which creates a missing TARGET.db from this script. No row is seeded: the
 -- distributors' product records (DistribuidoraProdutoPainel) are their licences.
