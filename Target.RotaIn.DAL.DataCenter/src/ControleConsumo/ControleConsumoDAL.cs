@@ -203,8 +203,8 @@ namespace Target.RotaIn.DAL.DataCenter.ControleConsumo
                                                                             DATA = g.Key.DATA.Value,                    //grava na ControleConsumoGrupoTO
                                                                             NUMERO_ROTEIRO = g.Key.NUMERO_ROTEIRO,
                                                                             QUANTIDADE = g.Sum(x => x.QUANTIDADE),
-                                                                            ID_TIPO_REQUISICAO_ROTA = (int?)g.Key.ID_TIPO_REQUISICAO,
-                                                                            ID_REQUISICAO_MONTAGEM = (int?)g.Key.ID_REQUISICAO_MONTAGEM
+                                                                            ID_TIPO_REQUISICAO_ROTA = g.Key.ID_TIPO_REQUISICAO,
+                                                                            ID_REQUISICAO_MONTAGEM = g.Key.ID_REQUISICAO_MONTAGEM
                                                                         });
 
                     list = query1.ToList();
