@@ -72,7 +72,7 @@ namespace Target.RotaIn.DAL.DataCenter.Regiao
         /// Scales the stored fraction to percent, e.g. 0.125 becomes 12.5; returns 0 when no stop
         /// uses the region code.
         /// </summary>
-        public decimal ObterPercentualCustoIdeal(string coidgo_regiao)
+        public decimal ObterPercentualCustoIdeal(string codigo_regiao)
         {
             try
             {
@@ -82,7 +82,7 @@ namespace Target.RotaIn.DAL.DataCenter.Regiao
                                 ON a.Codigo = b.CodigoRegiao
                                 WHERE a.Codigo = '{0}' ";
 
-                string grava_sql = string.Format(sql, (coidgo_regiao ?? string.Empty).Replace("'", "''"));
+                string grava_sql = string.Format(sql, (codigo_regiao ?? string.Empty).Replace("'", "''"));
 
                 return base.ExecutarScalar<decimal>(grava_sql);
             }

@@ -136,7 +136,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
         /// Same rule as the lookup by request row ID, but reached through the assembly response on
         /// the request.
         /// </summary>
-        public int ObterIDRespostaRotaPeloIDRespostaMontagem(int id_respostaMOntagem)
+        public int ObterIDRespostaRotaPeloIDRespostaMontagem(int id_resposta_montagem)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
                                     where  a.Situacao = 'SUCESSO'
                                     AND b.RespostaMontagemID = {0} ";
 
-                string grava_sql = string.Format(sql, id_respostaMOntagem);
+                string grava_sql = string.Format(sql, id_resposta_montagem);
 
                 int id_resposta = base.ExecutarScalar<int>(grava_sql);
 
