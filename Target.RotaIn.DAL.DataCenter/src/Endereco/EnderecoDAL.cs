@@ -47,9 +47,7 @@ namespace Target.RotaIn.DAL.DataCenter.Endereco
                            From       TGTROTA_Endereco
                            Where      RowidEndereco = '{0}'";
 
-                int id_endereco = base.ExecutarScalar<int>(string.Format(sql, (row_id ?? string.Empty).Replace("'", "''")));
-
-                return id_endereco;
+                return base.ExecutarScalar<int>(string.Format(sql, (row_id ?? string.Empty).Replace("'", "''")));
             }
             catch (Exception ex)
             {

@@ -29,9 +29,7 @@ namespace Target.RotaIn.DAL.DataCenter.HorarioRecebimento
                 string sql = @" SELECT CONVERT(VARCHAR,max(A.RowVersion),1) as RowID
                                 FROM   TGTROTA_HorarioRecebimento A ";
 
-                string ultimo_rowID = base.ExecutarScalar<string>(sql);
-
-                return ultimo_rowID;
+                return base.ExecutarScalar<string>(sql);
             }
             catch (Exception ex)
             {

@@ -108,8 +108,7 @@ namespace Target.RotaIn.DAL.DataCenter.Montagem
             #endregion
 
             var sqlTotais = String.Format(sql,whereIn.ToString());
-            var totaisTO = this.ExecutarScalar<TotaisMontagemTO>(sqlTotais);
-            return totaisTO;
+            return this.ExecutarScalar<TotaisMontagemTO>(sqlTotais);
         }
 
         /// <summary>

@@ -25,9 +25,7 @@ namespace Target.RotaIn.DAL.DataCenter.Regiao
                 string sql = @" SELECT CONVERT(VARCHAR,max(A.RowVersion),1) as RowID
                                 FROM   TGTROTA_Regiao A ";
 
-                string ultimo_rowID = base.ExecutarScalar<string>(sql);
-
-                return ultimo_rowID;
+                return base.ExecutarScalar<string>(sql);
             }
             catch (Exception ex)
             {

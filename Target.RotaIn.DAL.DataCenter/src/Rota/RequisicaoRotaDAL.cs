@@ -31,9 +31,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, id_requisicao, id_endereco);
 
-                int id_ponto_parada = base.ExecutarScalar<int>(grava_sql);
-
-                return id_ponto_parada;
+                return base.ExecutarScalar<int>(grava_sql);
             }
             catch (Exception ex)
             {
@@ -60,9 +58,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, id_requisicao, enderecoRowId.ToString());
 
-                int id_ponto_parada = base.ExecutarScalar<int>(grava_sql);
-
-                return id_ponto_parada;
+                return base.ExecutarScalar<int>(grava_sql);
             }
             catch (Exception ex)
             {
@@ -86,9 +82,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, (rowid_resposta_montagem ?? string.Empty).Replace("'", "''"));
 
-                int id_ponto_parada = base.ExecutarScalar<int>(grava_sql);
-
-                return id_ponto_parada;
+                return base.ExecutarScalar<int>(grava_sql);
             }
             catch (Exception ex)
             {

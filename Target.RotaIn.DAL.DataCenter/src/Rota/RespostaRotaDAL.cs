@@ -94,9 +94,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, id_resposta, id_endereco);
 
-                int id_ponto_parada = base.ExecutarScalar<int>(grava_sql);
-
-                return id_ponto_parada;
+                return base.ExecutarScalar<int>(grava_sql);
             }
             catch (Exception ex)
             {
@@ -120,9 +118,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, (rowid_requisicao_rota ?? string.Empty).Replace("'", "''"));
 
-                int id_resposta = base.ExecutarScalar<int?>(grava_sql) ?? 0;
-
-                return id_resposta;
+                return base.ExecutarScalar<int?>(grava_sql) ?? 0;
             }
             catch (Exception ex)
             {
@@ -149,9 +145,7 @@ namespace Target.RotaIn.DAL.DataCenter.Rota
 
                 string grava_sql = string.Format(sql, id_resposta_montagem);
 
-                int id_resposta = base.ExecutarScalar<int>(grava_sql);
-
-                return id_resposta;
+                return base.ExecutarScalar<int>(grava_sql);
             }
             catch (Exception ex)
             {

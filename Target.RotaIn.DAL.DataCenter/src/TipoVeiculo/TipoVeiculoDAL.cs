@@ -31,9 +31,7 @@ namespace Target.RotaIn.DAL.DataCenter.TipoVeiculo
                 string sql = @" SELECT CONVERT(VARCHAR,max(A.RowVersion),1) as RowID
                                 FROM   TGTROTA_TipoVeiculo A ";
 
-                string ultimo_row_version = ExecutarScalar<string>(sql);
-
-                return ultimo_row_version;
+                return ExecutarScalar<string>(sql);
             }
             catch (Exception ex)
             {
