@@ -36,9 +36,7 @@ namespace Target.RotaIn.DAL.TorneLin.Permissao
                 
             // Screens with ID_TIPO_USO 0 pass for any requested use type, and inactive screens are
             // dropped. Distinct removes screens reached through more than one permission.
-            List<TelaTO> Telas = registros.Where(x => (x.PERMISSAO_TELA.TELA.ID_TIPO_USO == Id_Tipo_Uso || x.PERMISSAO_TELA.TELA.ID_TIPO_USO == 0) && x.PERMISSAO_TELA.TELA.ATIVO).Select(x => x.PERMISSAO_TELA.TELA).Distinct().ToList();
-                        
-            return Telas;
+            return registros.Where(x => (x.PERMISSAO_TELA.TELA.ID_TIPO_USO == Id_Tipo_Uso || x.PERMISSAO_TELA.TELA.ID_TIPO_USO == 0) && x.PERMISSAO_TELA.TELA.ATIVO).Select(x => x.PERMISSAO_TELA.TELA).Distinct().ToList();
         }
 
         protected override Expression<Func<TelaPermissaoPerfilTO, bool>> getWhere(Expression<Func<TelaPermissaoPerfilTO, bool>> whereClause, TelaPermissaoPerfilTO Exemplo)
