@@ -86,9 +86,9 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
 
         }
 
-        public decimal ObterPercentualCustoIdeal(string coidgo_regiao)
+        public decimal ObterPercentualCustoIdeal(string codigo_regiao)
         {
-            return ((RegiaoDAL)IBaseDA).ObterPercentualCustoIdeal(coidgo_regiao);
+            return ((RegiaoDAL)IBaseDA).ObterPercentualCustoIdeal(codigo_regiao);
         }
 
         /// <summary>
