@@ -1,7 +1,7 @@
 using System;
 using System.Web.UI.WebControls;
 
-namespace Target.RotaIn.Hekpers.Extension
+namespace Target.RotaIn.Helpers.Extension
 {
      /// <summary>
      /// Define os Metodos de Extensão.
