@@ -298,8 +298,7 @@ namespace Target.RotaIn.Helpers.Log
                 string[] version = Key.GetSubKeyNames();
                 foreach (string v in version)
                 {
-                    string line = v;
-                    sb.AppendLine(line);
+                    sb.AppendLine(v);
                 }
                 sb.AppendLine();
                 Key.Close();
