@@ -14,18 +14,12 @@ namespace Target.RotaIn.MapperObject.MapperDTO
     {
         public static RespostaCoordenadaDTO Converter(RespostaCoordenadaTO to)
         {
-            // The null initial value is overwritten before use, so the result is whatever Executar
-            // returns.
-            RespostaCoordenadaDTO result = null;
-            result = ConvertClass.Executar<RespostaCoordenadaDTO>(to);
-            return result;
+            return ConvertClass.Executar<RespostaCoordenadaDTO>(to);
         }
 
         public static RespostaCoordenadaTO Converter(RespostaCoordenadaDTO dto)
         {
-            RespostaCoordenadaTO result = null;
-            result = ConvertClass.Executar<RespostaCoordenadaTO>(dto);
-            return result;
+            return ConvertClass.Executar<RespostaCoordenadaTO>(dto);
         }
 
         /// <summary>
@@ -33,16 +27,12 @@ namespace Target.RotaIn.MapperObject.MapperDTO
         /// </summary>
         public static RequisicaoCoordenadaDTO Converter(RequisicaoCoordenadaTO to)
         {
-            RequisicaoCoordenadaDTO result = null;
-            result = ConvertClass.Executar<RequisicaoCoordenadaDTO>(to);
-            return result;
+            return ConvertClass.Executar<RequisicaoCoordenadaDTO>(to);
         }
 
         public static RequisicaoCoordenadaTO Converter(RequisicaoCoordenadaDTO dto)
         {
-            RequisicaoCoordenadaTO result = null;
-            result = ConvertClass.Executar<RequisicaoCoordenadaTO>(dto);
-            return result;
+            return ConvertClass.Executar<RequisicaoCoordenadaTO>(dto);
         }
     }
 }

@@ -58,9 +58,7 @@ namespace Target.RotaIn.MapperObject.MapperDTO
 
         public static RespostaMontagemTO Converter(RespostaMontagemDTO dto)
         {
-            RespostaMontagemTO to = null;
-            to = ConvertClass.Executar<RespostaMontagemTO>(dto);
-            return to;
+            return ConvertClass.Executar<RespostaMontagemTO>(dto);
         }
     }
 }

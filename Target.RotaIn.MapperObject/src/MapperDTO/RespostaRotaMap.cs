@@ -65,9 +65,7 @@ namespace Target.RotaIn.MapperObject.MapperDTO
 
         public static RespostaRotaTO Converter(RespostaRotaDTO dto)
         {
-            RespostaRotaTO to = null;
-            to = ConvertClass.Executar<RespostaRotaTO>(dto);
-            return to;
+            return ConvertClass.Executar<RespostaRotaTO>(dto);
         }
         
         /// <summary>
