@@ -26,9 +26,9 @@ namespace Target.RotaIn.MapperObject.MapperDTO
             // the generic converter does not follow the item-to-parent cycle.
             if (to.ITENS_RESPOSTA != null)
             {
-                foreach (ItemRespostaMontagemTO resposta_montagem_to in to.ITENS_RESPOSTA)
+                foreach (ItemRespostaMontagemTO item_resposta_to in to.ITENS_RESPOSTA)
                 {
-                    resposta_montagem_to.RESPOSTA_MONTAGEM = null;
+                    item_resposta_to.RESPOSTA_MONTAGEM = null;
                 }
             }
 

@@ -36,9 +36,9 @@ namespace Target.RotaIn.MapperObject.MapperDTO
             // Items lose their parent link before conversion to avoid the item-to-response cycle.
             if (to.ITENS_RESPOSTA != null)
             {
-                foreach(var resposta_montagem_to in to.ITENS_RESPOSTA)
+                foreach(var item_resposta_to in to.ITENS_RESPOSTA)
                 {
-                    resposta_montagem_to.RESPOSTA_ROTA = null;
+                    item_resposta_to.RESPOSTA_ROTA = null;
                 }
             }
 
