@@ -20,12 +20,6 @@ namespace Target.RotaIn.Model.Base
         /// Executar no objeto WINDOW a função - ExecutarRequisicao - ela só roda homologado 
         /// a variavel ROTA_INTEGRACAO está setada não pode ser undefined.
         /// </summary>
-        ExecutarRequisicao = 2,
-
-        Erro = ExibirMensagem,
-
-        ConfirmarEnderecos = RedirectEnderecos,
-
-        TelaSucesso = ExecutarRequisicao
+        ExecutarRequisicao = 2
     }
 }

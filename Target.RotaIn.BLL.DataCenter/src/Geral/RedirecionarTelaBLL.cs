@@ -33,7 +33,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
 
             if (resquisicaoObj == null)
             {
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = "Reqsuisição de Rota não encontrada!";
             }
             else
@@ -105,25 +105,25 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
                 // success screen.
                 if (resultado_cordenadas.OK)
                 {
-                    resultAcao.ACAO = Acao_Tela.TelaSucesso;
+                    resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
                 }
                 else
                 {
                     //Caso erro redireciona para tela de edição de endereços que não possuem coordenadas
                     if (correcao_coordenadas)
                     {
-                        resultAcao.ACAO = Acao_Tela.ConfirmarEnderecos;
+                        resultAcao.ACAO = Acao_Tela.RedirectEnderecos;
                     }
                     else
                     {
-                        resultAcao.ACAO = Acao_Tela.Erro;
+                        resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                         resultAcao.MENSAGEM = resultado_cordenadas.MENSAGEM;
                     }
                 }
             }
             else
             {
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = "Existem Endereços sem coordenadas";
             }
             return resultAcao;
@@ -143,7 +143,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
             //Valida Situação de Roterização se OK OU Pendente OU Cancelado
             if (resultado.SITUACAO == Situacao_Resposta.Sucesso)
             {
-                resultAcao.ACAO = Acao_Tela.TelaSucesso;
+                resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
                 
             }
             else if(resultado.SITUACAO == Situacao_Resposta.Falhou)
@@ -154,7 +154,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
             }
             else if(resultado.SITUACAO == Situacao_Resposta.Cancelada)
             {
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = "Requisicao de Rota Cancelada pelo Usuario";
             }
             
@@ -172,21 +172,21 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
             BLL.DataCenter.Rota.RequisicaoRotaBLL rrBLL = new BLL.DataCenter.Rota.RequisicaoRotaBLL();
             BLL.DataCenter.Rota.RoteirizadorBLL rotaBLL = new DataCenter.Rota.RoteirizadorBLL();
             RedirecionarTelaTO resultAcao = new RedirecionarTelaTO();
-            resultAcao.ACAO = Acao_Tela.TelaSucesso;
+            resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
             try
             {
                 rrBLL.Validar(requisicao);
-                resultAcao.ACAO = Acao_Tela.TelaSucesso;
+                resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
             }
             catch (Exception e)
             {
                 // Any exception thrown by Validar becomes an error screen showing its message, so
                 // validation rules report failures by throwing.
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = e.Message;
             }
             
-            if (resultAcao.ACAO == Acao_Tela.TelaSucesso)
+            if (resultAcao.ACAO == Acao_Tela.ExecutarRequisicao)
             {
                 //Obtem endereços que não possuem coordenadas
                 EnderecoBLL endBLL = new EnderecoBLL();
@@ -213,7 +213,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
 
             if (resquisicaoObj == null)
             {
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = "Reqsuisição de Montagem não encontrada!";
             }
             else
@@ -226,7 +226,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
                 }
                 else
                 {
-                    resultAcao.ACAO = Acao_Tela.TelaSucesso;
+                    resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
                 }
 
                 resultAcao.USUARIO = resquisicaoObj.USUARIO;
@@ -244,19 +244,19 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
         {
             BLL.DataCenter.Montagem.RequisicaoMontagemBLL rqMontagemBLL = new BLL.DataCenter.Montagem.RequisicaoMontagemBLL();
             RedirecionarTelaTO resultAcao = new RedirecionarTelaTO();
-            resultAcao.ACAO = Acao_Tela.TelaSucesso;
+            resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
             try
             {
                 rqMontagemBLL.Validar(requisicao);
-                resultAcao.ACAO = Acao_Tela.TelaSucesso;
+                resultAcao.ACAO = Acao_Tela.ExecutarRequisicao;
             }
             catch (Exception e)
             {
-                resultAcao.ACAO = Acao_Tela.Erro;
+                resultAcao.ACAO = Acao_Tela.ExibirMensagem;
                 resultAcao.MENSAGEM = e.Message;
             }
 
-            if (resultAcao.ACAO == Acao_Tela.TelaSucesso)
+            if (resultAcao.ACAO == Acao_Tela.ExecutarRequisicao)
             {
                 //Obtem endereços que não possuem coordenadas
                 BLL.DataCenter.Endereco.EnderecoBLL endBLL = new BLL.DataCenter.Endereco.EnderecoBLL();
@@ -278,7 +278,7 @@ namespace Target.RotaIn.BLL.DataCenter.Geral
         private RedirecionarTelaTO TratarEnderecosSemCoordenadas(Model.DataCenter.Montagem.RequisicaoMontagemTO requisicao)
         {
             RedirecionarTelaTO resultAcao = new RedirecionarTelaTO();
-            resultAcao.ACAO = Acao_Tela.ConfirmarEnderecos;
+            resultAcao.ACAO = Acao_Tela.RedirectEnderecos;
 
             return resultAcao;
         }
