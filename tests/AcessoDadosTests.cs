@@ -29,14 +29,14 @@ namespace Target.RotaIn.Tests
                 bll.Salvar();
                 Assert.Equal("dados", new ServidorBLL().ObterPeloID(servidor.ID).DB_DEFAULT_LOCATION);
 
-                // Depois de salvo fica EDITANDO: o próximo Salvar altera a mesma linha.
+                // Depois de salvo fica EDITADO: o próximo Salvar altera a mesma linha.
                 servidor.DB_DEFAULT_LOCATION = "outro";
                 bll.Salvar();
                 Assert.Equal("outro", new ServidorBLL().ObterPeloID(servidor.ID).DB_DEFAULT_LOCATION);
                 using (var target = db.Target())
                     Assert.Equal(2, target.Server.Count());
 
-                servidor.STATUS_ENTIDADE = StatusModel.REMOVIDO;
+                servidor.STATUS_ENTIDADE = StatusModel.DELETADO;
                 bll.Salvar();
                 Assert.Null(new ServidorBLL().ObterPeloID(servidor.ID));
 
@@ -74,7 +74,7 @@ namespace Target.RotaIn.Tests
             var endereco = new EnderecoTO();
             var requisicao = new RequisicaoRotaTO
             {
-                ROWID_REQUISICAO_ROTA = Guid.NewGuid().ToString(), TIPO_REQUISICAO = tipo, STATUS_ENTIDADE = StatusModel.INSERIDO,
+                ROWID_REQUISICAO_ROTA = Guid.NewGuid().ToString(), TIPO_REQUISICAO = tipo, STATUS_ENTIDADE = StatusModel.ADICIONADO,
                 EMPRESA = new EmpresaTO(), TIPO_ROTA = new TipoRotaTO(), TIPO_VIA = new TipoViaTO(), CATEGORIA_PEDAGIO = new CategoriaPedagioTO(),
                 ENDERECO_ORIGEM = endereco, ENDERECO_DESTINO = endereco
             };

@@ -111,8 +111,8 @@ namespace Target.RotaIn.BLL.Base
                 Transaction = new TransactionBase<T>();
                 // Setting data replaces any earlier entity held under this instance's name.
                 Transaction.data = new T();
-                // A new entity starts as NOVO; Salvar moves it to EDITANDO.
-                Transaction.data.STATUS_ENTIDADE = StatusModel.NOVO;
+                // A new entity starts as ADICIONADO; Salvar moves it to EDITADO.
+                Transaction.data.STATUS_ENTIDADE = StatusModel.ADICIONADO;
             }
             catch (Exception ex)
             {
@@ -156,7 +156,7 @@ namespace Target.RotaIn.BLL.Base
                 // of the first two throws, the status stays unchanged.
                 IBaseDA.Salvar(TransacaoCorrente);
                 PosSalvar();
-                TransacaoCorrente.data.STATUS_ENTIDADE = StatusModel.EDITANDO;
+                TransacaoCorrente.data.STATUS_ENTIDADE = StatusModel.EDITADO;
             }
             catch (MyException myEx)
             {
@@ -170,7 +170,7 @@ namespace Target.RotaIn.BLL.Base
         }
 
         /// <summary>
-        /// Called after a successful save and before the status becomes EDITANDO; it is empty by
+        /// Called after a successful save and before the status becomes EDITADO; it is empty by
         /// default.
         /// </summary>
         public virtual void PosSalvar()

@@ -70,16 +70,16 @@ namespace Target.RotaIn.DAL.Base
           throw new Exception("Transaction is null: " + typeof(T).Name);
         }
         T model = transaction.data;
-        // Only INSERIDO, ALTERADO and REMOVIDO are acted on; any other status saves nothing.
-        if (model.STATUS_ENTIDADE == StatusModel.INSERIDO)
+        // Only ADICIONADO, EDITADO and DELETADO are acted on; any other status saves nothing.
+        if (model.STATUS_ENTIDADE == StatusModel.ADICIONADO)
         {
           this.Insert(model);
         }
-        else if (model.STATUS_ENTIDADE == StatusModel.ALTERADO)
+        else if (model.STATUS_ENTIDADE == StatusModel.EDITADO)
         {
           this.Update(model);
         }
-        else if (model.STATUS_ENTIDADE == StatusModel.REMOVIDO)
+        else if (model.STATUS_ENTIDADE == StatusModel.DELETADO)
         {
           this.Delete(model);
         }

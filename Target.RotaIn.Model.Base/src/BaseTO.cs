@@ -32,12 +32,8 @@ namespace Target.RotaIn.Model.Base
         /// </summary>
         DELETADO,
 
-        // Other names the layers use for the same states: creating, updating, deleting, or none.
-        NOVO = ADICIONADO, Novo = ADICIONADO, Incluido = ADICIONADO, I = ADICIONADO, A = ADICIONADO,
-        ADICIONAR = ADICIONADO, INSERIDO = ADICIONADO, ATIVO = ADICIONADO,
-        EDITANDO = EDITADO, EDITAR = EDITADO, ALTERADO = EDITADO, Alterado = EDITADO, U = EDITADO,
-        REMOVIDO = DELETADO,
-        INDIFERENTE = CURRENT, OBTIDO = CURRENT
+        // Other name a layer uses for the same state: updating.
+        U = EDITADO
     }
 
     /// <summary>

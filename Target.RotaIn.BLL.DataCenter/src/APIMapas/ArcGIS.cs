@@ -326,7 +326,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                     var percurso = new PercursoRotaTO();
                     var attributes = (Dictionary<string, object>)((Dictionary<string, object>)feature)["attributes"];
 
-                    percurso.STATUS_ENTIDADE = StatusModel.Novo;
+                    percurso.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                     percurso.SEQUENCIA = sequencia;
                     percurso.COMANDO = attributes["maneuverType"].ToString();
 

@@ -99,7 +99,7 @@ namespace Target.RotaIn.BLL.DataCenter.APIMapas
                 foreach (var item in result.segDescription)
                 {
                     var percursoRota = new PercursoRotaTO();
-                    percursoRota.STATUS_ENTIDADE = Model.Base.StatusModel.A;
+                    percursoRota.STATUS_ENTIDADE = Model.Base.StatusModel.ADICIONADO;
                     // SEQUENCIA starts at 1 and follows the segment order.
                     percursoRota.SEQUENCIA = i;
                     if (item.command != null)

@@ -44,7 +44,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleConsumo
                 // All RegistrarConsumo overloads save through here. A failure is therefore logged
                 // here and again by the caller before being rethrown.
                 Novo();
-                consumo.STATUS_ENTIDADE = StatusModel.NOVO;
+                consumo.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = consumo;
                 this.Salvar();
                 return consumo;

@@ -68,8 +68,8 @@ namespace Target.RotaIn.BLL.DataCenter.ControleSessao
                 controleSessaoTO.ULTIMA_DATA_HORA_ATIVA = DateTime.Now;
                 controleSessaoTO.ATIVA = true;
 
-                // Marked ALTERADO for the existing row, where InserirControleSessao uses NOVO.
-                controleSessaoTO.STATUS_ENTIDADE = Target.RotaIn.Model.Base.StatusModel.ALTERADO;
+                // Marked EDITADO for the existing row, where InserirControleSessao uses ADICIONADO.
+                controleSessaoTO.STATUS_ENTIDADE = Target.RotaIn.Model.Base.StatusModel.EDITADO;
 
                 TransacaoCorrente.data = controleSessaoTO;
                 this.Salvar();
@@ -92,7 +92,7 @@ namespace Target.RotaIn.BLL.DataCenter.ControleSessao
                 controleSessaoTO.ULTIMA_DATA_HORA_ATIVA = DateTime.Now;
                 controleSessaoTO.ATIVA = true;
 
-                controleSessaoTO.STATUS_ENTIDADE = Target.RotaIn.Model.Base.StatusModel.NOVO;
+                controleSessaoTO.STATUS_ENTIDADE = Target.RotaIn.Model.Base.StatusModel.ADICIONADO;
 
                 Novo();
 

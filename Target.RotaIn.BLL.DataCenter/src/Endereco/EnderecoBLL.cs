@@ -30,7 +30,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
         {
             try
             {
-                enderecoTO.STATUS_ENTIDADE = StatusModel.EDITAR;
+                enderecoTO.STATUS_ENTIDADE = StatusModel.EDITADO;
                 Novo();
                 TransacaoCorrente.data = enderecoTO;
                 Salvar();
@@ -67,7 +67,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
             if (endereco_banco == null || endereco_banco.ID == 0)
             {
                 Novo();
-                endereco.STATUS_ENTIDADE = StatusModel.ADICIONAR;
+                endereco.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = endereco;
                 Salvar();
             }

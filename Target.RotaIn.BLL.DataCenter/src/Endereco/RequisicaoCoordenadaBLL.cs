@@ -23,7 +23,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
             GerarURL(model);
             RemoverCadeiaObjetos(model);
 
-            model.STATUS_ENTIDADE = StatusModel.NOVO;
+            model.STATUS_ENTIDADE = StatusModel.ADICIONADO;
             // Starts a new transaction, sets the model as its data, then saves.
             Novo();
             TransacaoCorrente.data = model;

@@ -18,7 +18,7 @@ namespace Target.RotaIn.BLL.DataCenter.Endereco
             // Novo must run before TransacaoCorrente.data is set, and Salvar then saves the model
             // placed in the current transaction.
             Novo();
-            model.STATUS_ENTIDADE = StatusModel.ATIVO;
+            model.STATUS_ENTIDADE = StatusModel.ADICIONADO;
             TransacaoCorrente.data = model;
             Salvar();
             return model;

@@ -56,7 +56,7 @@ namespace Target.RotaIn.BLL.DataCenter.HorarioRecebimento
                 if (horario_receb_temp == null)
                 {
                     Novo();
-                    horario_receb.STATUS_ENTIDADE = StatusModel.NOVO;
+                    horario_receb.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                     TransacaoCorrente.data = horario_receb;
                     Salvar();
                 }

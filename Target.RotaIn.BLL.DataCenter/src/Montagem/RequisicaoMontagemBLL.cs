@@ -61,7 +61,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
                 RemoverCadeiaObjetos(requisicao);
 
                 Novo();
-                requisicao.STATUS_ENTIDADE = StatusModel.Novo;
+                requisicao.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = requisicao;
                 Salvar();
 
@@ -282,7 +282,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
 
         public void Editar(RequisicaoMontagemTO requisicaoTO)
         {
-            requisicaoTO.STATUS_ENTIDADE = StatusModel.Alterado;
+            requisicaoTO.STATUS_ENTIDADE = StatusModel.EDITADO;
             Novo();
             TransacaoCorrente.data = requisicaoTO;
             Salvar();

@@ -41,7 +41,7 @@ namespace Target.RotaIn.BLL.DataCenter.Montagem
             {
                 // Always marks the entity as new, so passing an already stored response creates a
                 // new row rather than updating it.
-                respostaTO.STATUS_ENTIDADE = StatusModel.NOVO;
+                respostaTO.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 RemoverCadeiaObjetos(respostaTO);
                 VerificarDuplicidade(respostaTO);
                 Novo();

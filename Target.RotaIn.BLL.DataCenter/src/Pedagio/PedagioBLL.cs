@@ -23,13 +23,13 @@ namespace Target.RotaIn.BLL.DataCenter.Pedagio
             if (pedagio == null)
             {
                 Novo();
-                exemplo.STATUS_ENTIDADE = StatusModel.ADICIONAR;
+                exemplo.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = exemplo;
                 Salvar();
 
                 // Once saved, the example is marked unchanged so that passing it on does not save
                 // it again.
-                exemplo.STATUS_ENTIDADE = StatusModel.INDIFERENTE;
+                exemplo.STATUS_ENTIDADE = StatusModel.CURRENT;
                 pedagio = exemplo;
             }
 

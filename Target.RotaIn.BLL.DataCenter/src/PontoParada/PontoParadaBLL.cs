@@ -35,7 +35,7 @@ namespace Target.RotaIn.BLL.DataCenter.PontoParada
         /// </summary>
         public void Editar(PontoParadaTO ponto_parada)
         {
-            ponto_parada.STATUS_ENTIDADE = StatusModel.EDITAR;
+            ponto_parada.STATUS_ENTIDADE = StatusModel.EDITADO;
             RemoverCadeiaObjetos(ponto_parada);
             Novo();
             TransacaoCorrente.data = ponto_parada;

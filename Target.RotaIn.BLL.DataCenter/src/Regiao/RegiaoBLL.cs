@@ -54,7 +54,7 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
                 if (RegiaoBanco == null)
                 {
                     Novo();
-                    regiao.STATUS_ENTIDADE = Model.Base.StatusModel.ADICIONAR;
+                    regiao.STATUS_ENTIDADE = Model.Base.StatusModel.ADICIONADO;
                     TransacaoCorrente.data = regiao;
                     Salvar();
                 }
@@ -64,7 +64,7 @@ namespace Target.RotaIn.BLL.DataCenter.Regiao
                     // while being saved as an edit.
                     RegiaoBanco.ObterDadosObjetoClone(regiao);
                     Novo();
-                    RegiaoBanco.STATUS_ENTIDADE = Model.Base.StatusModel.EDITAR;
+                    RegiaoBanco.STATUS_ENTIDADE = Model.Base.StatusModel.EDITADO;
                     TransacaoCorrente.data = RegiaoBanco;
                     Salvar();
                 }

@@ -64,7 +64,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
                 DefinirOrdemManual(requisicao);
 
                 Novo();
-                requisicao.STATUS_ENTIDADE = StatusModel.Incluido;
+                requisicao.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                 TransacaoCorrente.data = requisicao;
                 Salvar();
 
@@ -355,7 +355,7 @@ namespace Target.RotaIn.BLL.DataCenter.Rota
             requisicaoTO.PONTOS_PARADAS = null;
 
             Novo();
-            requisicaoTO.STATUS_ENTIDADE = StatusModel.Alterado;
+            requisicaoTO.STATUS_ENTIDADE = StatusModel.EDITADO;
             TransacaoCorrente.data = requisicaoTO;
             Salvar();
         }

@@ -47,7 +47,7 @@ namespace Target.RotaIn.BLL.DataCenter.TipoCaminho
                 //Criar tipo de caminho no banco de dados
                 tipoCaminhoTO.CODIGO = codigo;
                 tipoCaminhoTO.DESCRICAO = "Descricão do caminho não informada";
-                tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.NOVO;
+                tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.ADICIONADO;
                 this.Novo();
 
                 TransacaoCorrente.data = tipoCaminhoTO;
@@ -58,7 +58,7 @@ namespace Target.RotaIn.BLL.DataCenter.TipoCaminho
 
             // When the type was found, this also changes the cached entry, since both refer to the
             // same object.
-            tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.OBTIDO;
+            tipoCaminhoTO.STATUS_ENTIDADE = Model.Base.StatusModel.CURRENT;
 
             return tipoCaminhoTO;
         }

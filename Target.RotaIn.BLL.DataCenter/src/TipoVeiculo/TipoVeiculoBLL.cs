@@ -47,7 +47,7 @@ namespace Target.RotaIn.BLL.DataCenter.TipoVeiculo
                 if (tipoTemp == null)
                 {
                     Novo();
-                    tipoveiculo.STATUS_ENTIDADE = StatusModel.NOVO;
+                    tipoveiculo.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                     // The related category is cleared on both paths so that only the vehicle type
                     // row itself is saved.
                     tipoveiculo.CATEGORIA_PEGADIO = null;

@@ -25,7 +25,7 @@ namespace Target.RotaIn.BLL.TorneLin.Usuario
             Log_acesso.NAVEGADOR = Log_acesso.NAVEGADOR.Substring(0, Log_acesso.NAVEGADOR.Length > 50 ? 50 : Log_acesso.NAVEGADOR.Length);
             // Starts a new transaction before the entity is marked for insert and attached.
             Novo();
-            Log_acesso.STATUS_ENTIDADE = StatusModel.I;
+            Log_acesso.STATUS_ENTIDADE = StatusModel.ADICIONADO;
             this.TransacaoCorrente.data = Log_acesso;
             Salvar();
         }

@@ -215,7 +215,7 @@ namespace Target.RotaIn.MapperObject.MapperDTO
                 foreach (ItemSegDescription item in result.segDescription)
                 {
                     PercursoRotaTO percurso = new PercursoRotaTO();
-                    percurso.STATUS_ENTIDADE = StatusModel.ATIVO;
+                    percurso.STATUS_ENTIDADE = StatusModel.ADICIONADO;
                     percurso.SEQUENCIA = i;
                     percurso.COMANDO = item.command;
                     percurso.DESCRICAO = item.description;
