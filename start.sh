@@ -15,7 +15,7 @@ for p in $ws/Target.RotaIn.WebService.csproj stubs/SqlServer/SqlServerStandIn.cs
   if [ -f $p ]; then dotnet build $p -nologo -v q -clp:ErrorsOnly; fi
 done
 
-# The site: markup files, bin/ (022's build, the SQL Server stand-in, 008's settings) and App_Data/,
+# The site: markup files, bin/ (the web service's build, the SQL Server stand-in, the data-center settings) and App_Data/,
 # where the stand-in creates a missing database from bin/schema/ (TARGET.db and each distributor's).
 rm -rf "$site/bin"; mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 cp $ws/Web.config $ws/Global.asax $ws/*.svc "$site/"

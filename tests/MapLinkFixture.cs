@@ -19,7 +19,7 @@ namespace Target.RotaIn.Tests
 
         public MapLinkFixture()
         {
-            // Under Mono the first touch of System.Web's HttpRuntime (008's ConfigHelper makes it) puts ASP.NET's
+            // Under Mono the first touch of System.Web's HttpRuntime (the data-center ConfigHelper makes it) puts ASP.NET's
             // configuration, which has no client section, in place of this App.config: touch it now, then put the
             // process's own configuration back.
             if (HttpRuntime.AppDomainAppId == null)

@@ -1,5 +1,5 @@
 // Stand-in para os servidores da MapLink: hospeda (WCF, basicHttpBinding) os serviços de rota
-// (getRoute) e de localização de endereços (getXY) com os contratos do próprio cliente da pasta 006.
+// (getRoute) e de localização de endereços (getXY) com os contratos do próprio cliente de Target.RotaIn.BLL.DataCenter.
 // Uso: mono MapLinkStandIn.exe [endereço base, padrão http://127.0.0.1:8091]
 using System;
 using System.Collections.Generic;
