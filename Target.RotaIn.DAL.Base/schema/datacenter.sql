@@ -1,7 +1,7 @@
 -- SQLite schema of a distributor's data-center database (DATACENTER, one per distributor), written
--- from the DataCenterContext sets (Target.RotaIn.Model.DataCenter models' [Table]/[Column]/[Key]/[ForeignKey] attributes and
--- DataCenterContext.OnModelCreating). Served by the SQL Server stand-in (stubs/SqlServer), which
--- creates a missing database file from this script.
+-- from the DataCenterContext sets (Target.RotaIn.Model.DataCenter models' [Table]/[Column]/[Key]/
+-- [ForeignKey] attributes and DataCenterContext.OnModelCreating). Served by the SQL Server stand-in
+-- (stubs/SqlServer), which creates a missing database file from this script.
 -- Types follow SQL Server's names (SQLite gives them its affinities); text compares without case,
 -- as SQL Server's default collation does. Guids are lower-case text (the SQL Server stand-in,
 -- stubs/SqlServer, binds Guid parameters so), datetimes are text 'yyyy-MM-dd HH:mm:ss' with the

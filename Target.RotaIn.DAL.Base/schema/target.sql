@@ -1,7 +1,7 @@
--- SQLite schema of the central TARGET database, written from the TargetContext sets (Target.RotaIn.Model.TorneLin models'
--- [Table]/[Column]/[Key]/[ForeignKey] attributes). Served by the SQL Server stand-in
--- (stubs/SqlServer), which creates a missing TARGET.db from this script. No row is seeded: the
--- distributors' product records (DistribuidoraProdutoPainel) are their licences.
+-- SQLite schema of the central TARGET database, written from the TargetContext sets
+-- (Target.RotaIn.Model.TorneLin models' [Table]/[Column]/[Key]/[ForeignKey] attributes). Served by
+-- the SQL Server stand-in (stubs/SqlServer), which creates a missing TARGET.db from this script. No
+-- row is seeded: the distributors' product records (DistribuidoraProdutoPainel) are their licences.
 -- Types follow SQL Server's names (SQLite gives them its affinities); text compares without case,
 -- as SQL Server's default collation does. Guids are lower-case text (the SQL Server stand-in,
 -- stubs/SqlServer, binds Guid parameters so), datetimes are text 'yyyy-MM-dd HH:mm:ss' with the
